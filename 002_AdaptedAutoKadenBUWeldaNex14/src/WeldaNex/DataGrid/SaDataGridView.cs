@@ -742,7 +742,16 @@ namespace WeldaNex.DataGrid
                     {
                         if (!dgvr.IsNewRow)
                         {
-                            this.Rows.Remove(dgvr);
+                            // データソースに登録されていれば、データソースから削除する(Mono では Rows.Remove がデータソースに反映されない)
+                            BindingSource bs = this.DataSource as BindingSource;
+                            if (bs != null && dgvr.DataBoundItem != null)
+                            {
+                                bs.Remove(dgvr.DataBoundItem);
+                            }
+                            else
+                            {
+                                this.Rows.Remove(dgvr);
+                            }
                         }
                     }
                 }
