@@ -74,7 +74,7 @@ namespace WeldaNex.License
             }
 
             // 認証タイプのチェック
-            if( this.certType != CertType.Local && this.certType != CertType.Remote )
+            if( this.certType != CertType.Local && this.certType != CertType.Remote && this.certType != CertType.Release )
             {
                 errorMsg = "認証タイプが不正です。";
                 return false;
@@ -93,7 +93,8 @@ namespace WeldaNex.License
         public enum CertType
         {
             Local,
-            Remote
+            Remote,
+            Release
         }
 
         public enum LicState
