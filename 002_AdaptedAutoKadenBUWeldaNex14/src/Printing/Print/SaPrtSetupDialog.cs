@@ -145,7 +145,8 @@ namespace WeldaNex.Printing
                     break;
                 }
             }
-            if (!fist)
+            // 給紙方法のないプリンタ (CUPS の PDF プリンタなど) では選択しない
+            if (!fist && comboBoxPaperSources.Items.Count > 0)
             {
                 Trace.WriteLine(printerSettings.DefaultPageSettings.PaperSource.ToString());
                 comboBoxPaperSources.SelectedIndex = 0;
