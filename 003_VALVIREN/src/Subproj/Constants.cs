@@ -26,4 +26,40 @@ namespace VALVIREN
 			Spacer			= 5,
 		}
 	}
+
+	/// <summary>
+	/// 材質の種類 (MST_MATERIAL の種類の値)
+	/// </summary>
+	public enum MaterialType
+	{
+		None			= 0,
+		Wood			= 1,
+		Resale			= 2,
+		Metal			= 3,
+	}
+
+	/// <summary>
+	/// 備考の種類 (MST_NOTE の種類の値)
+	/// </summary>
+	public enum NoteKind
+	{
+		None			= 0,
+		Wood			= 1,
+		Member			= 2,
+		Metal			= 3,
+		Etc				= 4,
+	}
+
+	/// <summary>
+	/// 明細の区分 (TRN_MATERIAL / TRN_ESTIM の Division の値)
+	/// </summary>
+	public enum Division
+	{
+		None			= 0,
+		Wood			= 1,
+		Resale			= 2,
+		Metal			= 3,
+		Etc				= 4,
+		Footer			= 5,
+	}
 }

@@ -7,6 +7,7 @@ using System.Text.RegularExpressions;
 using System.Diagnostics;
 using WeldaNex.DataGrid;
 using WeldaNex.Error;
+using ItemType = VALVIREN.Constants.ItemType;
 
 namespace VALVIREN
 {

@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using ErrorManager = WeldaNex.Error.ErrorManager;
-using ExpYayoiFunc = VALVIRENLib.ExpYayoiFunc;
+using ExpYayoiFunc = VALVIREN.ExpYayoiFunc;
 using TextValidator = WeldaNex.Junks.TextValidator;
 using Settings = VALVIREN.Properties.Settings;
 
