@@ -2162,7 +2162,7 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         private void InitConnection() {
             this._connection = new global::Mono.Data.Sqlite.SqliteConnection();
-            this._connection.ConnectionString = global::VALVIREN.Properties.Settings.Default.valvirenConnectionString;
+            this._connection.ConnectionString = global::VALVIREN.valvirenDataSet.ConnectionString;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2382,7 +2382,7 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         private void InitConnection() {
             this._connection = new global::Mono.Data.Sqlite.SqliteConnection();
-            this._connection.ConnectionString = global::VALVIREN.Properties.Settings.Default.valvirenConnectionString;
+            this._connection.ConnectionString = global::VALVIREN.valvirenDataSet.ConnectionString;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2663,7 +2663,7 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         private void InitConnection() {
             this._connection = new global::Mono.Data.Sqlite.SqliteConnection();
-            this._connection.ConnectionString = global::VALVIREN.Properties.Settings.Default.valvirenConnectionString;
+            this._connection.ConnectionString = global::VALVIREN.valvirenDataSet.ConnectionString;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2824,7 +2824,7 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         private void InitConnection() {
             this._connection = new global::Mono.Data.Sqlite.SqliteConnection();
-            this._connection.ConnectionString = global::VALVIREN.Properties.Settings.Default.valvirenConnectionString;
+            this._connection.ConnectionString = global::VALVIREN.valvirenDataSet.ConnectionString;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2978,7 +2978,7 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         private void InitConnection() {
             this._connection = new global::Mono.Data.Sqlite.SqliteConnection();
-            this._connection.ConnectionString = global::VALVIREN.Properties.Settings.Default.valvirenConnectionString;
+            this._connection.ConnectionString = global::VALVIREN.valvirenDataSet.ConnectionString;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3110,7 +3110,7 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         private void InitConnection() {
             this._connection = new global::Mono.Data.Sqlite.SqliteConnection();
-            this._connection.ConnectionString = global::VALVIREN.Properties.Settings.Default.valvirenConnectionString;
+            this._connection.ConnectionString = global::VALVIREN.valvirenDataSet.ConnectionString;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3240,7 +3240,7 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         private void InitConnection() {
             this._connection = new global::Mono.Data.Sqlite.SqliteConnection();
-            this._connection.ConnectionString = global::VALVIREN.Properties.Settings.Default.valvirenConnectionString;
+            this._connection.ConnectionString = global::VALVIREN.valvirenDataSet.ConnectionString;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3367,7 +3367,7 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         private void InitConnection() {
             this._connection = new global::Mono.Data.Sqlite.SqliteConnection();
-            this._connection.ConnectionString = global::VALVIREN.Properties.Settings.Default.valvirenConnectionString;
+            this._connection.ConnectionString = global::VALVIREN.valvirenDataSet.ConnectionString;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3481,7 +3481,7 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         private void InitConnection() {
             this._connection = new global::Mono.Data.Sqlite.SqliteConnection();
-            this._connection.ConnectionString = global::VALVIREN.Properties.Settings.Default.valvirenConnectionString;
+            this._connection.ConnectionString = global::VALVIREN.valvirenDataSet.ConnectionString;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
