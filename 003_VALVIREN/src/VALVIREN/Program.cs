@@ -16,6 +16,7 @@ namespace VALVIREN
         {
             //----- エラーハンドルの初期化 -----
             ErrorManager.Init();
+            DecimalTextConverter.Install();
 
 
             //----- アプリケーション設定 -----

@@ -67,6 +67,16 @@ namespace VALVIREN
 		}
 
 		/// <summary>
+		/// 作業中のコントロールを検証する
+		/// (Mono はフォームを閉じるときにすべての子コントロールを検証し、バインドされた値を書き戻して
+		///  変更ありにしてしまうため、.NET と同じく作業中のコントロールだけを検証する)
+		/// </summary>
+		public override bool ValidateChildren()
+		{
+			return Validate();
+		}
+
+		/// <summary>
 		/// 原価率（％）を設定する
 		/// </summary>
 		public void SetCostRatePercent(decimal _costRatePercent)
@@ -630,7 +640,7 @@ namespace VALVIREN
 				m_estim.ClearErrorProvider();
 
 				/// 問題があるかチェック
-				if ( !ValidateChildren() ) {
+				if ( !ValidateChildren( ValidationConstraints.Selectable | ValidationConstraints.Visible ) ) {
 					MessageBox.Show( "入力内容にエラーがあります。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning );
 					return;
 				}

@@ -247,7 +247,8 @@ namespace WeldaNex.DataGrid
 				// 既定値の余白を設ける描画矩形に変換する。
 				rc.Inflate(-2, -2);
 
-				TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, rc, e.InheritedRowStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+				// Mono では行の継承スタイルのフォントが null のことがあるので、その場合はグリッドのフォントで描く
+				TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font ?? this.Font, rc, e.InheritedRowStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
 			}
 		}
 

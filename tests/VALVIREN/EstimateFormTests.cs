@@ -1,0 +1,122 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using VALVIREN;
+using VALVIREN.valvirenDataSetTableAdapters;
+using Xunit;
+
+namespace Tests.VALVIREN
+{
+    [Collection("Database")]
+    public class EstimateFormTests : IDisposable
+    {
+        private readonly TestDatabase db = new TestDatabase();
+
+        public EstimateFormTests() { DecimalTextConverter.Install(); }
+
+        public void Dispose() { db.Dispose(); }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        // 木材木拾いタブの行 (グリッドの BindingSource)
+        private static BindingSource WoodRows(FormEstimate form)
+        {
+            return Field<BindingSource>(Field<object>(form, "m_wood"), "bindingSourceTRN_MATERIAL");
+        }
+
+        // 表示し、loadTabs なら各タブのユーザー コントロールの Load を発生させる
+        // (.NET は Estimate_Load でタブ ページを Visible にしたときに各タブのコントロールを作成して Load を発生させるが、
+        //  Mono はタブを開くまで作成しないため、同じ時点で Load を発生させる)
+        private static FormEstimate Open(FormEstimate form, bool loadTabs)
+        {
+            form.Show();
+            Application.DoEvents();
+            if (loadTabs)
+            {
+                foreach (TabPage page in FormHelper.Find<TabControl>(form, "tabControl").TabPages)
+                {
+                    foreach (UserControl control in page.Controls.OfType<UserControl>())
+                    {
+                        typeof(UserControl).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+                    }
+                }
+            }
+            return form;
+        }
+
+        private static int Save(FormEstimate form, MessageBoxAnswerer answers)
+        {
+            FormHelper.Find<Button>(form, "buttonSave").PerformClick();
+            Application.DoEvents();
+            Assert.Contains(answers.Messages, m => m.Contains("保存しました。"));
+            answers.Messages.Clear();
+            var orders = new valvirenDataSet.TRN_ORDERDataTable();
+            new TRN_ORDERTableAdapter().Fill(orders);
+            return (int)orders.Rows[orders.Rows.Count - 1]["OrderNo"];
+        }
+
+        private static void AssertSavedOrder(int orderNo)
+        {
+            var order = new valvirenDataSet.TRN_ORDERDataTable();
+            new TRN_ORDERTableAdapter().FillByOrderNo(order, orderNo);
+            Assert.Equal("A-001", order.Rows[0]["OrderCode"]);
+            Assert.Equal("山田木材", order.Rows[0]["CustomerName"]);
+            Assert.Equal(18600m, order.Rows[0]["UnitCarpenterProcess"]);
+            var wood = new valvirenDataSet.TRN_MATERIALDataTable();
+            new TRN_MATERIALTableAdapter().FillWoodByOrderNo(wood, orderNo);
+            Assert.Single(wood.Rows);
+            Assert.Equal("側板", wood.Rows[0]["Name"]);
+            Assert.Equal(1820m, wood.Rows[0]["Length"]);
+            Assert.Equal(1, wood.Rows[0]["MaterialNo"]);
+        }
+
+        [Fact]
+        public void NewOrderIsSavedReopenedAndCopied()
+        {
+            using (var answers = new MessageBoxAnswerer())
+            using (var list = new FormOrderList())
+            {
+                // 新規作成: マスタの単価・掛率が初期値になる
+                FormEstimate form = Open(new FormEstimate(list), false);
+                Assert.Equal("18,600", FormHelper.Find<TextBox>(form, "textBoxUnitCarpenterProcess").Text);
+                Assert.Equal("70", FormHelper.Find<TextBox>(form, "textBoxCostRate").Text);
+                FormHelper.Find<TextBox>(form, "textBoxOrderCode").Text = "A-001";
+                FormHelper.Find<TextBox>(form, "textBoxCustomerName").Text = "山田木材";
+                DataTable woodTable = ((DataSet)WoodRows(form).DataSource).Tables["TRN_MATERIAL"];
+                DataRow row = woodTable.NewRow();
+                row["Name"] = "側板";
+                row["Length"] = 1820m;
+                row["Count"] = 4m;
+                woodTable.Rows.Add(row);
+
+                int orderNo = Save(form, answers);
+                AssertSavedOrder(orderNo);
+                Assert.Single((BindingSource)FormHelper.Find<DataGridView>(list, "dataGridViewOrders").DataSource);
+                form.Close();
+                Assert.Empty(answers.Messages);
+
+                // 開き直すと同じ値
+                form = Open(new FormEstimate(list, orderNo), true);
+                Assert.Equal("A-001", FormHelper.Find<TextBox>(form, "textBoxOrderCode").Text);
+                Assert.Equal("山田木材", FormHelper.Find<TextBox>(form, "textBoxCustomerName").Text);
+                Assert.Equal("側板", ((DataRowView)WoodRows(form)[0])["Name"]);
+                form.Close();
+
+                // コピーして新規作成: 新しい OrderNo で同じ内容
+                form = new FormEstimate(list);
+                form.OrderNoOfCopySrc = orderNo;
+                Open(form, true);
+                int copyNo = Save(form, answers);
+                Assert.NotEqual(orderNo, copyNo);
+                AssertSavedOrder(copyNo);
+                AssertSavedOrder(orderNo);
+                form.Close();
+            }
+        }
+    }
+}
