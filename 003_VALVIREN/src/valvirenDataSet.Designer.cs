@@ -2189,7 +2189,11 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
-            int returnValue = this.Adapter.Fill(dataTable);
+            // Mono では Fill (BeginLoadData/EndLoadData) がバインドされたグリッドに通知されないため、
+            // 別のテーブルに読み込んでから Merge する
+            global::System.Data.DataTable loadedTable = dataTable.Clone();
+            int returnValue = this.Adapter.Fill(loadedTable);
+            dataTable.Merge(loadedTable);
             return returnValue;
         }
         
@@ -2203,7 +2207,11 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
-            int returnValue = this.Adapter.Fill(dataTable);
+            // Mono では Fill (BeginLoadData/EndLoadData) がバインドされたグリッドに通知されないため、
+            // 別のテーブルに読み込んでから Merge する
+            global::System.Data.DataTable loadedTable = dataTable.Clone();
+            int returnValue = this.Adapter.Fill(loadedTable);
+            dataTable.Merge(loadedTable);
             return returnValue;
         }
         
@@ -2421,7 +2429,11 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
-            int returnValue = this.Adapter.Fill(dataTable);
+            // Mono では Fill (BeginLoadData/EndLoadData) がバインドされたグリッドに通知されないため、
+            // 別のテーブルに読み込んでから Merge する
+            global::System.Data.DataTable loadedTable = dataTable.Clone();
+            int returnValue = this.Adapter.Fill(loadedTable);
+            dataTable.Merge(loadedTable);
             return returnValue;
         }
         
@@ -2435,7 +2447,11 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
-            int returnValue = this.Adapter.Fill(dataTable);
+            // Mono では Fill (BeginLoadData/EndLoadData) がバインドされたグリッドに通知されないため、
+            // 別のテーブルに読み込んでから Merge する
+            global::System.Data.DataTable loadedTable = dataTable.Clone();
+            int returnValue = this.Adapter.Fill(loadedTable);
+            dataTable.Merge(loadedTable);
             return returnValue;
         }
         
@@ -2449,7 +2465,11 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
-            int returnValue = this.Adapter.Fill(dataTable);
+            // Mono では Fill (BeginLoadData/EndLoadData) がバインドされたグリッドに通知されないため、
+            // 別のテーブルに読み込んでから Merge する
+            global::System.Data.DataTable loadedTable = dataTable.Clone();
+            int returnValue = this.Adapter.Fill(loadedTable);
+            dataTable.Merge(loadedTable);
             return returnValue;
         }
         
@@ -2463,7 +2483,11 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
-            int returnValue = this.Adapter.Fill(dataTable);
+            // Mono では Fill (BeginLoadData/EndLoadData) がバインドされたグリッドに通知されないため、
+            // 別のテーブルに読み込んでから Merge する
+            global::System.Data.DataTable loadedTable = dataTable.Clone();
+            int returnValue = this.Adapter.Fill(loadedTable);
+            dataTable.Merge(loadedTable);
             return returnValue;
         }
         
@@ -2687,7 +2711,11 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
-            int returnValue = this.Adapter.Fill(dataTable);
+            // Mono では Fill (BeginLoadData/EndLoadData) がバインドされたグリッドに通知されないため、
+            // 別のテーブルに読み込んでから Merge する
+            global::System.Data.DataTable loadedTable = dataTable.Clone();
+            int returnValue = this.Adapter.Fill(loadedTable);
+            dataTable.Merge(loadedTable);
             return returnValue;
         }
         
@@ -2846,7 +2874,11 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
-            int returnValue = this.Adapter.Fill(dataTable);
+            // Mono では Fill (BeginLoadData/EndLoadData) がバインドされたグリッドに通知されないため、
+            // 別のテーブルに読み込んでから Merge する
+            global::System.Data.DataTable loadedTable = dataTable.Clone();
+            int returnValue = this.Adapter.Fill(loadedTable);
+            dataTable.Merge(loadedTable);
             return returnValue;
         }
         
@@ -3000,7 +3032,11 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
-            int returnValue = this.Adapter.Fill(dataTable);
+            // Mono では Fill (BeginLoadData/EndLoadData) がバインドされたグリッドに通知されないため、
+            // 別のテーブルに読み込んでから Merge する
+            global::System.Data.DataTable loadedTable = dataTable.Clone();
+            int returnValue = this.Adapter.Fill(loadedTable);
+            dataTable.Merge(loadedTable);
             return returnValue;
         }
         
@@ -3134,7 +3170,11 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
-            int returnValue = this.Adapter.Fill(dataTable);
+            // Mono では Fill (BeginLoadData/EndLoadData) がバインドされたグリッドに通知されないため、
+            // 別のテーブルに読み込んでから Merge する
+            global::System.Data.DataTable loadedTable = dataTable.Clone();
+            int returnValue = this.Adapter.Fill(loadedTable);
+            dataTable.Merge(loadedTable);
             return returnValue;
         }
         
@@ -3264,7 +3304,11 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
-            int returnValue = this.Adapter.Fill(dataTable);
+            // Mono では Fill (BeginLoadData/EndLoadData) がバインドされたグリッドに通知されないため、
+            // 別のテーブルに読み込んでから Merge する
+            global::System.Data.DataTable loadedTable = dataTable.Clone();
+            int returnValue = this.Adapter.Fill(loadedTable);
+            dataTable.Merge(loadedTable);
             return returnValue;
         }
         
@@ -3389,7 +3433,11 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
-            int returnValue = this.Adapter.Fill(dataTable);
+            // Mono では Fill (BeginLoadData/EndLoadData) がバインドされたグリッドに通知されないため、
+            // 別のテーブルに読み込んでから Merge する
+            global::System.Data.DataTable loadedTable = dataTable.Clone();
+            int returnValue = this.Adapter.Fill(loadedTable);
+            dataTable.Merge(loadedTable);
             return returnValue;
         }
     }
@@ -3505,7 +3553,11 @@ namespace VALVIREN.valvirenDataSetTableAdapters {
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
-            int returnValue = this.Adapter.Fill(dataTable);
+            // Mono では Fill (BeginLoadData/EndLoadData) がバインドされたグリッドに通知されないため、
+            // 別のテーブルに読み込んでから Merge する
+            global::System.Data.DataTable loadedTable = dataTable.Clone();
+            int returnValue = this.Adapter.Fill(loadedTable);
+            dataTable.Merge(loadedTable);
             return returnValue;
         }
         

@@ -18,7 +18,7 @@ namespace Tests.VALVIREN
 
         public void Dispose() { db.Dispose(); }
 
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
@@ -32,7 +32,7 @@ namespace Tests.VALVIREN
         // 表示し、loadTabs なら各タブのユーザー コントロールの Load を発生させる
         // (.NET は Estimate_Load でタブ ページを Visible にしたときに各タブのコントロールを作成して Load を発生させるが、
         //  Mono はタブを開くまで作成しないため、同じ時点で Load を発生させる)
-        private static FormEstimate Open(FormEstimate form, bool loadTabs)
+        internal static FormEstimate Open(FormEstimate form, bool loadTabs)
         {
             form.Show();
             Application.DoEvents();

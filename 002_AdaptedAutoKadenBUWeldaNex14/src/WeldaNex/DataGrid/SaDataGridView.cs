@@ -70,6 +70,50 @@ namespace WeldaNex.DataGrid
 
         #region イベント
         /// <summary>
+        /// データソースの BindingSource
+        /// </summary>
+        private BindingSource boundSource = null;
+
+
+        /// <summary>
+        /// データソース変更時に、データソースの BindingSource の一覧変更を監視する
+        /// </summary>
+        /// <param name="e">イベント引数</param>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            if (boundSource != null)
+            {
+                boundSource.ListChanged -= new ListChangedEventHandler(boundSource_ListChanged);
+            }
+            boundSource = this.DataSource as BindingSource;
+            if (boundSource != null)
+            {
+                boundSource.ListChanged += new ListChangedEventHandler(boundSource_ListChanged);
+            }
+            base.OnDataSourceChanged(e);
+        }
+
+
+        /// <summary>
+        /// データソースに行が追加されたのに、グリッドの行がそれと合っていない場合は、バインドし直す。
+        /// (Mono の DataGridView は新規行のために先に AddNew した行が残っていると、データの読み込みで追加された行を表示しない)
+        /// </summary>
+        /// <param name="sender">イベント発生オブジェクト</param>
+        /// <param name="e">イベント引数</param>
+        private void boundSource_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            int dataRowCount = this.Rows.Count - (this.NewRowIndex >= 0 ? 1 : 0);
+            if (e.ListChangedType == ListChangedType.ItemAdded && boundSource.Count != dataRowCount + 1 && boundSource.Count != dataRowCount)
+            {
+                BindingSource source = boundSource;
+                source.CancelEdit();
+                this.DataSource = null;
+                this.DataSource = source;
+            }
+        }
+
+
+        /// <summary>
         /// スクロールバーイベント
         /// </summary>
         /// <param name="sender">イベント発生オブジェクト</param>

@@ -1,0 +1,126 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using VALVIREN;
+using VALVIREN.valvirenDataSetTableAdapters;
+using Xunit;
+
+namespace Tests.VALVIREN
+{
+    [Collection("Database")]
+    public class CalculationTests : IDisposable
+    {
+        private readonly TestDatabase db = new TestDatabase();
+
+        public CalculationTests() { DecimalTextConverter.Install(); }
+
+        public void Dispose() { db.Dispose(); }
+
+        // 受注と木材木拾いの行を保存し、その注文番号を返す
+        private static int SaveOrder(Action<DataRow> header, params object[][] woodRows)
+        {
+            var orders = new valvirenDataSet.TRN_ORDERDataTable();
+            DataRow order = orders.NewRow();
+            order["OrderCode"] = "C-001";
+            header(order);
+            orders.Rows.Add(order);
+            var orderAdapter = new TRN_ORDERTableAdapter();
+            orderAdapter.Update(orders);
+            orderAdapter.Fill(orders);
+            int orderNo = (int)orders.Rows[orders.Rows.Count - 1]["OrderNo"];
+
+            // 名称, 長さ, 幅, 厚さ, 半割, 数量, 原寸長さ, m3 単価
+            var materials = new valvirenDataSet.TRN_MATERIALDataTable();
+            int no = 1;
+            foreach (object[] w in woodRows)
+            {
+                DataRow row = materials.NewRow();
+                row["OrderNo"] = orderNo; row["Division"] = 1; row["MaterialNo"] = no++;
+                row["Name"] = w[0]; row["Length"] = w[1]; row["Width"] = w[2]; row["Height"] = w[3] ?? DBNull.Value;
+                row["CalculateDivision"] = w[4]; row["Count"] = w[5]; row["OrignalLength"] = w[6]; row["UnitPricePerM3"] = w[7];
+                materials.Rows.Add(row);
+            }
+            new TRN_MATERIALTableAdapter().Update(materials);
+            return orderNo;
+        }
+
+        // 利用者と同じく各タブを開いて表示する (グリッドはタブを開いたときに行を持つ)
+        private static FormEstimate Show(FormEstimate form)
+        {
+            form.Show();
+            Application.DoEvents();
+            TabControl tabs = FormHelper.Find<TabControl>(form, "tabControl");
+            foreach (TabPage page in tabs.TabPages)
+            {
+                tabs.SelectedTab = page;
+                Application.DoEvents();
+            }
+            return form;
+        }
+
+        private static decimal Cell(DataGridView grid, string column, int row)
+        {
+            return Convert.ToDecimal(grid[column, row].Value);
+        }
+
+        [Fact]
+        public void WoodRowsWithAndWithoutHalfCutAndTheHeaderTotals()
+        {
+            int orderNo = SaveOrder(order =>
+            {
+                order["ProcessManHour"] = 2m; order["UnitCarpenterProcess"] = 18600m;
+                order["PlanerNecessity"] = true; order["UnitPlaner"] = 10000m;
+                order["UnitFare"] = 10000m; order["UnitSander"] = 0m;
+                order["EnforceManHour"] = 1m; order["UnitEnforcement"] = 28000m;
+                order["RoofEtcPrice"] = 5000m;
+            },
+                new object[] { "側板", 2000m, 100m, 50m, false, 3m, 4000m, 50000m },
+                new object[] { "丸太", 3000m, 120m, null, true, 2m, 3000m, 40000m });
+
+            using (var answers = new MessageBoxAnswerer())
+            using (var list = new FormOrderList())
+            {
+                FormEstimate form = Show(new FormEstimate(list, orderNo));
+                object wood = EstimateFormTests.Field<object>(form, "m_wood");
+                FormHelper.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+                Application.DoEvents();
+                var grid = EstimateFormTests.Field<DataGridView>(wood, "dataGridView");
+
+                // 六方引き: 2000×100×50 = 0.0100 m3、原寸 4000×105×55 = 0.0231 m3 × 2 本 (4000/2000 = 2 本取り、3/2 切り上げ)
+                Assert.Equal(0.0100m, Cell(grid, "ColUnitVolume", 0));
+                Assert.Equal(0.03m, Cell(grid, "ColVolume", 0));
+                Assert.Equal(0.0231m, Cell(grid, "ColOriginalUnitVolume", 0));
+                Assert.Equal(2m, Cell(grid, "ColOriginalCount", 0));
+                Assert.Equal(0.0462m, Cell(grid, "ColOriginalVolume", 0));
+                Assert.Equal(1.83m, Cell(grid, "ColFinishArea", 0));
+                Assert.Equal(2310m, Cell(grid, "ColPrice", 0));
+
+                // 半割 (四方引き): 3000×120×120 / 2 = 0.0216 m3、仕上面積は半円柱
+                Assert.Equal(0.0216m, Cell(grid, "ColUnitVolume", 1));
+                Assert.Equal(0.0432m, Cell(grid, "ColVolume", 1));
+                Assert.Equal(120m, Cell(grid, "ColOriginalWidth", 1));
+                Assert.Equal(0.0432m, Cell(grid, "ColOriginalVolume", 1));
+                Assert.Equal(1.8736m, Math.Round(Cell(grid, "ColFinishArea", 1), 4));
+                Assert.Equal(1728m, Cell(grid, "ColPrice", 1));
+
+                // タブの合計とヘッダの集計
+                Assert.Equal("0.0894", FormHelper.Find<TextBox>(wood as Control, "textBoxOriginalVolumeTotal").Text);
+                Assert.Equal("4,038", FormHelper.Find<TextBox>(wood as Control, "textBoxPriceTotal").Text);
+                Assert.Equal("0.0894", FormHelper.Find<TextBox>(form, "textBoxOriginalVolumeTotal").Text);
+                Assert.Equal("3.7036", FormHelper.Find<TextBox>(form, "textBoxFinishAreaTotal").Text);
+                Assert.Equal("4,038", FormHelper.Find<TextBox>(form, "textBoxWoodCost").Text);
+                Assert.Equal("37,200", FormHelper.Find<TextBox>(form, "textBoxCarpenterCost").Text);
+                Assert.Equal("894", FormHelper.Find<TextBox>(form, "textBoxPlanerCost").Text);
+                Assert.Equal("894", FormHelper.Find<TextBox>(form, "textBoxFare").Text);
+                Assert.Equal("28,000", FormHelper.Find<TextBox>(form, "textBoxConstructionCost").Text);
+                Assert.Equal("38,988", FormHelper.Find<TextBox>(form, "textBoxSubtotal1").Text);
+                Assert.Equal("76,026", FormHelper.Find<TextBox>(form, "textBoxTotal").Text);
+
+                // 製造経費 (小計１) を原寸材積の比で各行に配る: 0.0462 / 0.0894 × 38,988 = 20,148
+                Assert.Equal("20,148", grid["ColSubtotal", 0].Value);
+                Assert.Equal("22,458", grid["ColTotal", 0].Value);
+                form.Close();
+            }
+        }
+    }
+}
