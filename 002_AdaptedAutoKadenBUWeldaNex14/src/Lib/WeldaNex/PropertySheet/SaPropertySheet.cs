@@ -51,6 +51,11 @@ namespace WeldaNex.PropertyPage {
         }
         public virtual void OnPropertyPageStatusChange( IPropertyPage ppg ) {
         }
+        // Mono はフォームを閉じるときにすべての子コントロール (開いていないページも) を検証するため、
+        // .NET と同じく作業中のコントロールだけを検証する
+        public override bool ValidateChildren( ) {
+            return Validate( );
+        }
         public SaPropertySheet( ) {
             InitializeComponent( );
         }
