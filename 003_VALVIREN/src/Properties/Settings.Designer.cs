@@ -45,7 +45,7 @@ namespace VALVIREN.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("C:\\TVEC\\Yayoi")]
+        [global::System.Configuration.DefaultSettingValueAttribute("\\TVEC\\Yayoi")]
         public string YayoiExchangeFolder {
             get {
                 return ((string)(this["YayoiExchangeFolder"]));
