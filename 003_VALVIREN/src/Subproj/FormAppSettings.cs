@@ -153,6 +153,11 @@ namespace VALVIREN
 			// (SaPropertySheet から継承した)プロパティページの設定が変更したままだったら
 			// 確認メッセージを表示
 			//
+			// (Mono は OK ボタンの Click より先にフォームを閉じるので、OK で閉じるときはここで保存する)
+			if (this.DialogResult == DialogResult.OK)
+			{
+				this.SaveChangesInPropertyPages();
+			}
 			if (this.HasUnsavedChangesInPropertyPages == true)
 			{
 				if (MessageBox.Show("設定が変更されています。\n" + "変更を破棄して、設定を終了しますか？",
