@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using VALVIREN;
 using VALVIREN.valvirenDataSetTableAdapters;
@@ -18,6 +19,12 @@ namespace Tests.VALVIREN
 
         // 受注と木材木拾いの行を保存し、その注文番号を返す
         private static int SaveOrder(Action<DataRow> header, params object[][] woodRows)
+        {
+            return SaveOrder(header, woodRows, new object[0][]);
+        }
+
+        // その他の明細 (区分, 名称, 仕様, 数量, 単位, 単価)
+        private static int SaveOrder(Action<DataRow> header, object[][] woodRows, object[][] otherRows)
         {
             var orders = new valvirenDataSet.TRN_ORDERDataTable();
             DataRow order = orders.NewRow();
@@ -38,6 +45,13 @@ namespace Tests.VALVIREN
                 row["OrderNo"] = orderNo; row["Division"] = 1; row["MaterialNo"] = no++;
                 row["Name"] = w[0]; row["Length"] = w[1]; row["Width"] = w[2]; row["Height"] = w[3] ?? DBNull.Value;
                 row["CalculateDivision"] = w[4]; row["Count"] = w[5]; row["OrignalLength"] = w[6]; row["UnitPricePerM3"] = w[7];
+                materials.Rows.Add(row);
+            }
+            foreach (object[] o in otherRows)
+            {
+                DataRow row = materials.NewRow();
+                row["OrderNo"] = orderNo; row["Division"] = o[0]; row["MaterialNo"] = no++;
+                row["Name"] = o[1]; row["Spec"] = o[2] ?? DBNull.Value; row["Count"] = o[3]; row["Unit"] = o[4]; row["UnitPrice"] = o[5];
                 materials.Rows.Add(row);
             }
             new TRN_MATERIALTableAdapter().Update(materials);
@@ -119,6 +133,35 @@ namespace Tests.VALVIREN
                 // 製造経費 (小計１) を原寸材積の比で各行に配る: 0.0462 / 0.0894 × 38,988 = 20,148
                 Assert.Equal("20,148", grid["ColSubtotal", 0].Value);
                 Assert.Equal("22,458", grid["ColTotal", 0].Value);
+                form.Close();
+            }
+        }
+    
+        [Fact]
+        public void SumUpCollectsEachTabsRowsWithSeparators()
+        {
+            int orderNo = SaveOrder(order => { },
+                new[] { new object[] { "側板", 2000m, 100m, 50m, false, 3m, 4000m, 50000m } },
+                new[] { new object[] { 3, "釘", null, 100m, "本", 10m }, new object[] { 4, "防錆紙", "幅 1m", 2m, "m2", 800m } });
+
+            using (new MessageBoxAnswerer())
+            using (var list = new FormOrderList())
+            {
+                FormEstimate form = Show(new FormEstimate(list, orderNo));
+                var table = new valvirenDataSet.TRN_ESTIMDataTable();
+                Assert.True(form.SumUpEsitimateItems(table));
+
+                // Mono の DataGridView が新規行のために追加した空の行 (名称なし、区切りでない) は除いて見る
+                var rows = table.Where(r => r.Division == 5 || !r.IsNameNull()).ToList();
+                Assert.Equal(new[] { 1, 5, 3, 5, 4, 5 }, rows.Select(r => r.Division));
+                Assert.Equal("側板", rows[0].Name);
+                Assert.Equal("2,000 ×   100 ×   50", rows[0].Spec.Trim());
+                Assert.Equal(0.01m, rows[0].Volume);
+                Assert.Equal("釘", rows[2].Name);
+                Assert.Equal(1000m, rows[2].TotalCost);
+                Assert.Equal("防錆紙", rows[4].Name);
+                Assert.Equal("幅 1m", rows[4].Spec);
+                Assert.Equal(1600m, rows[4].TotalCost);
                 form.Close();
             }
         }
