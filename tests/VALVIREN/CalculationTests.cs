@@ -52,6 +52,7 @@ namespace Tests.VALVIREN
                 DataRow row = materials.NewRow();
                 row["OrderNo"] = orderNo; row["Division"] = o[0]; row["MaterialNo"] = no++;
                 row["Name"] = o[1]; row["Spec"] = o[2] ?? DBNull.Value; row["Count"] = o[3]; row["Unit"] = o[4]; row["UnitPrice"] = o[5];
+                if (o.Length > 6) { row["Length"] = o[6]; row["Width"] = o[7]; row["CalculateDivision"] = o[8]; }
                 materials.Rows.Add(row);
             }
             new TRN_MATERIALTableAdapter().Update(materials);
@@ -162,6 +163,61 @@ namespace Tests.VALVIREN
                 Assert.Equal("防錆紙", rows[4].Name);
                 Assert.Equal("幅 1m", rows[4].Spec);
                 Assert.Equal(1600m, rows[4].TotalCost);
+                form.Close();
+            }
+        }
+    
+        [Fact]
+        public void ResaleMetalAndOtherCostRowsAndTheirTotals()
+        {
+            int orderNo = SaveOrder(order => { }, new object[0][], new[] {
+                new object[] { 2, "合板", null, 10m, "枚", 500m, 1820m, 90m, true },
+                new object[] { 3, "釘", null, 100m, "本", 10m },
+                new object[] { 4, "防錆紙", "幅 1m", 2m, "m2", 800m } });
+
+            using (new MessageBoxAnswerer())
+            using (var list = new FormOrderList())
+            {
+                FormEstimate form = Show(new FormEstimate(list, orderNo));
+                Func<string, DataGridView> grid = tab => EstimateFormTests.Field<DataGridView>(
+                    EstimateFormTests.Field<object>(form, tab), "dataGridView");
+
+                // 転売品 (半割): 1820×90×90 / 2 = 0.0074 m3 × 10 枚、金額 500 × 10
+                Assert.Equal(0.0074m, Cell(grid("m_resale"), "ColUnitVolume", 0));
+                Assert.Equal(0.074m, Cell(grid("m_resale"), "ColVolume", 0));
+                Assert.Equal(5000m, Cell(grid("m_resale"), "ColPrice", 0));
+                // 金物 10 × 100 本、その他経費 800 × 2 m2
+                Assert.Equal(1000m, Cell(grid("m_metal"), "ColPrice", 0));
+                Assert.Equal(1600m, Cell(grid("m_etc"), "ColPrice", 0));
+
+                // ヘッダの木材金額には転売品が、金物金額には金物が入る
+                Assert.Equal("5,000", FormHelper.Find<TextBox>(form, "textBoxWoodCost").Text);
+                Assert.Equal("1,000", FormHelper.Find<TextBox>(form, "textBoxMetalCost").Text);
+                form.Close();
+            }
+        }
+    
+        [Fact]
+        public void OtherCostItemsTakenFromTheHeader()
+        {
+            int orderNo = SaveOrder(order =>
+            {
+                order["EnforceManHour"] = 1.5m; order["UnitEnforcement"] = 28000m;
+                order["RoofEtcPrice"] = 5000m; order["HeavyEquipmentPrice"] = 20000m;
+                order["WorkStandNecessity"] = true; order["WorkStandCount"] = 2m; order["WorkStandLength"] = 10m; order["UnitWorkStand"] = 1800m;
+                order["OtherEtcPrice"] = 999m;
+            });
+
+            using (new MessageBoxAnswerer())
+            using (var list = new FormOrderList())
+            {
+                FormEstimate form = Show(new FormEstimate(list, orderNo));
+                var items = form.GetEtcCostItems();
+                // 施工費 (工数 × 単価)、屋根関係費用、足場 (段 × 長さ)、重機代。「その他費用」は含めない
+                Assert.Equal(new[] { "施工費", "屋根関係費用", "足場", "重機代" }, items.Select(i => i.ItemName));
+                Assert.Equal(new[] { 1.5m, 1m, 20m, 1m }, items.Select(i => i.Amount));
+                Assert.Equal(new[] { 28000m, 5000m, 1800m, 20000m }, items.Select(i => i.UnitPrice));
+                Assert.Equal("2段 × 10 m", items[2].Spec);
                 form.Close();
             }
         }
