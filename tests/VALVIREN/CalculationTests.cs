@@ -100,7 +100,6 @@ namespace Tests.VALVIREN
                 FormHelper.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
                 Application.DoEvents();
                 var grid = EstimateFormTests.Field<DataGridView>(wood, "dataGridView");
-
                 // 六方引き: 2000×100×50 = 0.0100 m3、原寸 4000×105×55 = 0.0231 m3 × 2 本 (4000/2000 = 2 本取り、3/2 切り上げ)
                 Assert.Equal(0.0100m, Cell(grid, "ColUnitVolume", 0));
                 Assert.Equal(0.03m, Cell(grid, "ColVolume", 0));
@@ -152,8 +151,7 @@ namespace Tests.VALVIREN
                 var table = new valvirenDataSet.TRN_ESTIMDataTable();
                 Assert.True(form.SumUpEsitimateItems(table));
 
-                // Mono の DataGridView が新規行のために追加した空の行 (名称なし、区切りでない) は除いて見る
-                var rows = table.Where(r => r.Division == 5 || !r.IsNameNull()).ToList();
+                var rows = table.ToList();
                 Assert.Equal(new[] { 1, 5, 3, 5, 4, 5 }, rows.Select(r => r.Division));
                 Assert.Equal("側板", rows[0].Name);
                 Assert.Equal("2,000 ×   100 ×   50", rows[0].Spec.Trim());

@@ -106,7 +106,15 @@ namespace WeldaNex.DataGrid
             if (e.ListChangedType == ListChangedType.ItemAdded && boundSource.Count != dataRowCount + 1 && boundSource.Count != dataRowCount)
             {
                 BindingSource source = boundSource;
-                source.CancelEdit();
+                // 新規行のために先に追加された行 (未編集) を取り消す
+                for (int i = source.Count - 1; i >= 0; i--)
+                {
+                    DataRowView pending = source[i] as DataRowView;
+                    if (pending != null && pending.IsNew)
+                    {
+                        pending.CancelEdit();
+                    }
+                }
                 this.DataSource = null;
                 this.DataSource = source;
             }
