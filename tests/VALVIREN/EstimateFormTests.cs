@@ -105,7 +105,11 @@ namespace Tests.VALVIREN
                 Assert.Equal("A-001", FormHelper.Find<TextBox>(form, "textBoxOrderCode").Text);
                 Assert.Equal("山田木材", FormHelper.Find<TextBox>(form, "textBoxCustomerName").Text);
                 Assert.Equal("側板", ((DataRowView)WoodRows(form)[0])["Name"]);
+                // 変更したまま閉じると確認される
+                FormHelper.Find<TextBox>(form, "textBoxCustomerName").Text = "鈴木梱包";
                 form.Close();
+                Assert.Contains(answers.Messages, m => m.Contains("変更内容は保存されていません"));
+                answers.Messages.Clear();
 
                 // コピーして新規作成: 新しい OrderNo で同じ内容
                 form = new FormEstimate(list);
