@@ -82,11 +82,10 @@ namespace WeldaNex.License
             const string uuidFolder = "/dev/disk/by-uuid";
             if( rootDevice != null && rootDevice.StartsWith( "/dev/" ) && Directory.Exists( uuidFolder ) )
             {
-                string realRootDevice = Path.GetFullPath( rootDevice );
+                string realRootDevice = Mono.Unix.UnixPath.GetRealPath( rootDevice );
                 foreach( string link in Directory.GetFiles( uuidFolder ) )
                 {
-                    string target = Mono.Unix.UnixPath.GetRealPath( link );
-                    if( target == realRootDevice || target == Mono.Unix.UnixPath.GetRealPath( rootDevice ) )
+                    if( Mono.Unix.UnixPath.GetRealPath( link ) == realRootDevice )
                     {
                         return Path.GetFileName( link ).ToUpperInvariant();
                     }
