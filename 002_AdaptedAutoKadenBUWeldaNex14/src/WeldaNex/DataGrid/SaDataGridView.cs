@@ -74,6 +74,16 @@ namespace WeldaNex.DataGrid
         /// </summary>
         private BindingSource boundSource = null;
 
+        /// <summary>
+        /// Mono で実行中か
+        /// </summary>
+        private static readonly bool isMono = (Type.GetType("Mono.Runtime") != null);
+
+        /// <summary>
+        /// 追加中の行 (新規行で編集を始めて、データソースに追加した行) に入力されたか
+        /// </summary>
+        private bool addedRowEdited = false;
+
 
         /// <summary>
         /// データソース変更時に、データソースの BindingSource の一覧変更を監視する
@@ -95,29 +105,123 @@ namespace WeldaNex.DataGrid
 
 
         /// <summary>
-        /// データソースに行が追加されたのに、グリッドの行がそれと合っていない場合は、バインドし直す。
-        /// (Mono の DataGridView は新規行のために先に AddNew した行が残っていると、データの読み込みで追加された行を表示しない)
+        /// データソースに行が追加されたのに、グリッドの行がそれより多くなった場合は、余分な行を取り除く。
+        /// (Mono の DataView は AddNew した行の確定時にも ItemAdded を通知し、DataGridView はそのたびに行を追加する)
         /// </summary>
         /// <param name="sender">イベント発生オブジェクト</param>
         /// <param name="e">イベント引数</param>
         private void boundSource_ListChanged(object sender, ListChangedEventArgs e)
         {
             int dataRowCount = this.Rows.Count - (this.NewRowIndex >= 0 ? 1 : 0);
-            if (e.ListChangedType == ListChangedType.ItemAdded && boundSource.Count != dataRowCount + 1 && boundSource.Count != dataRowCount)
+            if (e.ListChangedType == ListChangedType.ItemAdded && dataRowCount > boundSource.Count)
             {
-                BindingSource source = boundSource;
-                // 新規行のために先に追加された行 (未編集) を取り消す
-                for (int i = source.Count - 1; i >= 0; i--)
-                {
-                    DataRowView pending = source[i] as DataRowView;
-                    if (pending != null && pending.IsNew)
-                    {
-                        pending.CancelEdit();
-                    }
-                }
-                this.DataSource = null;
-                this.DataSource = source;
+                this.Rows.RemoveAt(dataRowCount - 1);
             }
+        }
+
+
+        /// <summary>
+        /// 新規行に入った時のイベント
+        /// (Mono の DataGridView はここでデータソースに AddNew し、未入力のまま離れても取り消さないので、行は OnCellBeginEdit で追加する)
+        /// </summary>
+        /// <param name="e">イベント引数</param>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (!isMono)
+            {
+                base.OnUserAddedRow(e);
+            }
+        }
+
+
+        /// <summary>
+        /// セル編集開始時に、新規行であれば、.NET と同じくデータソースに行を追加し、その行のセルで編集を始める
+        /// </summary>
+        /// <param name="e">イベント引数</param>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            if (isMono && boundSource != null && e.RowIndex == this.NewRowIndex)
+            {
+                e.Cancel = true;
+                addedRowEdited = false;
+                boundSource.AddNew();
+                this.CurrentCell = this.Rows[this.NewRowIndex - 1].Cells[e.ColumnIndex];
+                this.BeginEdit(true);
+                return;
+            }
+            base.OnCellBeginEdit(e);
+        }
+
+
+        /// <summary>
+        /// 追加中の行 (新規行で編集を始めて、まだ確定していない行) がカレント行であれば返し、その行への入力を記録する
+        /// </summary>
+        /// <returns>追加中の行 (なければ null)</returns>
+        private DataRowView GetAddedRow()
+        {
+            DataRowView added = (isMono && this.CurrentRow != null) ? this.CurrentRow.DataBoundItem as DataRowView : null;
+            if (added == null || !added.IsNew)
+            {
+                return null;
+            }
+            addedRowEdited |= (this.IsCurrentCellInEditMode && !object.Equals(this.CurrentCell.EditedFormattedValue, this.CurrentCell.FormattedValue));
+            return added;
+        }
+
+
+        /// <summary>
+        /// カレントセルの移動時に、追加中の行から離れる場合は、編集を終えて、入力があれば行を確定し、なければ取り消す。
+        /// 入力のない追加中の行は .NET では新規行なので、その下の新規行への移動はこの行に留まる (Mono の呼び出し元の行番号をずらさない)
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (GetAddedRow() != null && rowIndex != this.CurrentRow.Index)
+            {
+                if (!addedRowEdited && rowIndex == this.NewRowIndex)
+                {
+                    rowIndex = this.CurrentRow.Index;
+                }
+                else if (!this.EndEdit())
+                {
+                    return false;
+                }
+                else if (addedRowEdited)
+                {
+                    boundSource.EndEdit();
+                }
+                else
+                {
+                    boundSource.CancelEdit();
+                }
+            }
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+
+        /// <summary>
+        /// セルの選択時に、入力のない追加中の行がカレント行であれば、その下の新規行のセルの代わりにこの行のセルを選択する (カレントセルと同じ)
+        /// </summary>
+        protected override void SetSelectedCellCore(int columnIndex, int rowIndex, bool selected)
+        {
+            if (rowIndex == this.NewRowIndex && GetAddedRow() != null && !addedRowEdited)
+            {
+                rowIndex = this.CurrentRow.Index;
+            }
+            base.SetSelectedCellCore(columnIndex, rowIndex, selected);
+        }
+
+
+        /// <summary>
+        /// フォーカスが離れる時に、追加中の行に入力がなければ、カレントセルを外して行を取り消す (.NET では未入力の行は新規行のまま)
+        /// </summary>
+        /// <param name="e">イベント引数</param>
+        protected override void OnLeave(EventArgs e)
+        {
+            if (GetAddedRow() != null && !addedRowEdited)
+            {
+                this.CurrentCell = null;
+            }
+            base.OnLeave(e);
         }
 
 
@@ -255,6 +359,12 @@ namespace WeldaNex.DataGrid
                     // フォーカスが離れた時に値が編集された値を選択項目として登録
                     if (!cbc.Items.Contains(e.FormattedValue))
                     {
+                        // Mono は列の Items を編集中のコンボボックスに写す時、その選択がないと例外になるので、先に値を選択しておく
+                        ComboBox editing = this.EditingControl as ComboBox;
+                        if (editing != null)
+                        {
+                            editing.SelectedIndex = editing.Items.Add(e.FormattedValue);
+                        }
                         cbc.Items.Add(e.FormattedValue);
                     }
 
