@@ -194,6 +194,11 @@ namespace WeldaNex.DataGrid
                     boundSource.CancelEdit();
                 }
             }
+            else if (isMono && boundSource != null && rowIndex == this.NewRowIndex && rowIndex == boundSource.Count)
+            {
+                // Mono は新規行に入る時にデータソースの位置を最後の行に移し、その通知でカレントセルも最後の行に移すので、先に移しておく
+                boundSource.Position = boundSource.Count - 1;
+            }
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 
