@@ -75,6 +75,89 @@ namespace Tests.VALVIREN
             Assert.Equal(1, wood.Rows[0]["MaterialNo"]);
         }
 
+        // 木材木拾いタブのグリッドのセルを、マウスと同じく押して離す
+        private static void Click(DataGridView grid, string column, int row)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+            {
+                typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { e });
+            }
+        }
+
+        // 入力を始めて (キー入力と同じく BeginEdit)、テキストを入れて Tab で次のセルへ
+        private static void TypeAndTab(DataGridView grid, string text)
+        {
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            typeof(DataGridView).GetMethod("ProcessTabKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Tab });
+        }
+
+        // 新規作成の木材木拾いタブを開き、グリッドで操作してから保存し、保存された木材の行を返す
+        private static valvirenDataSet.TRN_MATERIALDataTable EnterWoodRowsAndSave(Action<DataGridView> enter)
+        {
+            using (var answers = new MessageBoxAnswerer())
+            using (var list = new FormOrderList())
+            {
+                FormEstimate form = Open(new FormEstimate(list), true);
+                FormHelper.Find<TextBox>(form, "textBoxOrderCode").Text = "B-201";
+                FormHelper.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
+                DataGridView grid = Field<DataGridView>(Field<object>(form, "m_wood"), "dataGridView");
+                grid.Focus();
+                Application.DoEvents();
+                enter(grid);
+                // 保存ボタンを押すとフォーカスがグリッドから離れる
+                Button save = FormHelper.Find<Button>(form, "buttonSave");
+                save.Focus();
+                int orderNo = Save(form, answers);
+                Assert.DoesNotContain(answers.Messages, m => m.Contains("エラー"));
+                form.Close();
+                var wood = new valvirenDataSet.TRN_MATERIALDataTable();
+                new TRN_MATERIALTableAdapter().FillWoodByOrderNo(wood, orderNo);
+                return wood;
+            }
+        }
+
+        [Fact]
+        public void EnteringTheNewRowAndLeavingWithoutTypingSavesNoRow()
+        {
+            var wood = EnterWoodRowsAndSave(grid =>
+            {
+                // 名称のセル、そのドロップダウン (編集開始)、新規行の納寸 L
+                Click(grid, "ColCmbName", grid.NewRowIndex);
+                Click(grid, "ColCmbName", grid.NewRowIndex);
+                Click(grid, "ColLength", grid.NewRowIndex);
+                Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            });
+            Assert.Empty(wood.Rows);
+        }
+
+        [Fact]
+        public void TypedRowStaysWhereTypedAndIsSaved()
+        {
+            var wood = EnterWoodRowsAndSave(grid =>
+            {
+                Click(grid, "ColLength", grid.NewRowIndex);
+                TypeAndTab(grid, "2000");
+                TypeAndTab(grid, "100");
+                TypeAndTab(grid, "50");
+                Assert.Equal("ColCalculateDivision", grid.CurrentCell.OwningColumn.Name);
+                Click(grid, "ColCount", 0);
+                TypeAndTab(grid, "3");
+                Assert.Equal(0.0100m, grid["ColUnitVolume", 0].Value);
+                Assert.Equal(0.0300m, grid["ColVolume", 0].Value);
+                // 新規行に移ると行が確定し、グリッドは 1 行と新規行
+                Click(grid, "ColLength", grid.NewRowIndex);
+                Assert.Equal(2, grid.Rows.Count);
+            });
+            Assert.Single(wood.Rows);
+            Assert.Equal(2000m, wood.Rows[0]["Length"]);
+            Assert.Equal(100m, wood.Rows[0]["Width"]);
+            Assert.Equal(50m, wood.Rows[0]["Height"]);
+            Assert.Equal(3m, wood.Rows[0]["Count"]);
+        }
+
         [Fact]
         public void NewOrderIsSavedReopenedAndCopied()
         {
