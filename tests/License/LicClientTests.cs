@@ -157,6 +157,32 @@ namespace Tests.License
         }
 
         [Fact]
+        public void DateCheckRecordIsUsedWhenTheTimeServiceIsUnreachable()
+        {
+            string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\" + System.Windows.Forms.Application.CompanyName;
+            if (File.Exists(folder + @"\DateCheck.txt")) File.Delete(folder + @"\DateCheck.txt");
+            if (Directory.Exists(folder) && Directory.GetFileSystemEntries(folder).Length == 0) Directory.Delete(folder);
+            LicInfo licInfo = OtherPcLicInfo();
+            licInfo.PcDateCheckMode = LicInfo.DateCheckMode.HTTP時刻サービス;
+            LicItemInfo expired = Item("VALVIREN", new DateTime(2001, 1, 1));
+            bool expires = false;
+            DateTime expireDate = DateTime.MinValue;
+            string error = string.Empty;
+            using (var server = new JstResponder(TimeSpan.Zero))
+            {
+                licInfo.DateCheckService = server.Url;
+                Assert.Equal(LicItemInfo.LicState.Expired, LicClient.GetLicItemState(licInfo, expired, ref expires, ref expireDate, ref error));
+            }
+            Assert.True(File.Exists(folder + @"\DateCheck.txt"));
+
+            // 時刻サービスに届かなくても、前回の日付確認の記録で確認し、有効期限で拒否する
+            error = string.Empty;
+            Assert.Equal(LicItemInfo.LicState.Expired, LicClient.GetLicItemState(licInfo, expired, ref expires, ref expireDate, ref error));
+            Assert.Contains(new DateTime(2001, 1, 1).ToString("D"), error);
+            Assert.DoesNotContain("日付確認エラー", error);
+        }
+
+        [Fact]
         public void HttpTimeServiceFarAheadAndBehind()
         {
             using (var server = new JstResponder(TimeSpan.FromDays(-3)))

@@ -349,6 +349,7 @@ namespace WeldaNex.License
             try
             {
                 string cacheText = LicEncryptor.GetSerializedString( cacheData, true );
+                Directory.CreateDirectory( Environment.GetFolderPath( Environment.SpecialFolder.ApplicationData ) + "\\" + Application.CompanyName );
                 writer = new StreamWriter( GetLicInfoTextCacheFilePath() );
                 writer.Write( cacheText );
                 return;
@@ -578,6 +579,7 @@ namespace WeldaNex.License
                 string encryptedText;
 
                 encryptedText = LicEncryptor.GetSerializedString( _dateCheckInfo, true );
+                Directory.CreateDirectory( Environment.GetFolderPath( Environment.SpecialFolder.ApplicationData ) + "\\" + Application.CompanyName );
                 writer = new StreamWriter( GetDateCheckFilePath() );
                 writer.Write( encryptedText );
                 result = true;
