@@ -86,11 +86,17 @@ namespace Tests.VALVIREN
             }
         }
 
-        // 入力を始めて (キー入力と同じく BeginEdit)、テキストを入れて Tab で次のセルへ
-        private static void TypeAndTab(DataGridView grid, string text)
+        // 入力を始めて (キー入力と同じく BeginEdit)、テキストを入れる
+        private static void Type(DataGridView grid, string text)
         {
             grid.BeginEdit(true);
             grid.EditingControl.Text = text;
+        }
+
+        // テキストを入れて Tab で次のセルへ
+        private static void TypeAndTab(DataGridView grid, string text)
+        {
+            Type(grid, text);
             typeof(DataGridView).GetMethod("ProcessTabKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Tab });
         }
 
@@ -156,6 +162,24 @@ namespace Tests.VALVIREN
             Assert.Equal(100m, wood.Rows[0]["Width"]);
             Assert.Equal(50m, wood.Rows[0]["Height"]);
             Assert.Equal(3m, wood.Rows[0]["Count"]);
+        }
+
+        [Fact]
+        public void RowTypedWhileMovingByMouseIsKeptWhenLeavingAndSaved()
+        {
+            var wood = EnterWoodRowsAndSave(grid =>
+            {
+                // 新規行の納寸 L、同じ行の W/Φ、その下の新規行へ、マウスで移る
+                Click(grid, "ColLength", grid.NewRowIndex);
+                Type(grid, "1700");
+                Click(grid, "ColWidth", 0);
+                Type(grid, "60");
+                Click(grid, "ColLength", grid.NewRowIndex);
+                Assert.Equal(grid.NewRowIndex, grid.CurrentCell.RowIndex);
+            });
+            Assert.Single(wood.Rows);
+            Assert.Equal(1700m, wood.Rows[0]["Length"]);
+            Assert.Equal(60m, wood.Rows[0]["Width"]);
         }
 
         [Fact]

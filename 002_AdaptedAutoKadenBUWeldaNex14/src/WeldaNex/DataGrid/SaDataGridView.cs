@@ -170,6 +170,21 @@ namespace WeldaNex.DataGrid
 
 
         /// <summary>
+        /// セルの値の変更時に、追加中の行のセルに値が入れば、その行への入力を記録する
+        /// (マウスでのセルの移動やドロップダウンでの選択は、カレントセルの移動より先に編集を終えて値を確定する)
+        /// </summary>
+        /// <param name="e">イベント引数</param>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            if (GetAddedRow() != null && e.RowIndex == this.CurrentRow.Index && Convert.ToString(this[e.ColumnIndex, e.RowIndex].Value) != string.Empty)
+            {
+                addedRowEdited = true;
+            }
+            base.OnCellValueChanged(e);
+        }
+
+
+        /// <summary>
         /// カレントセルの移動時に、追加中の行から離れる場合は、編集を終えて、入力があれば行を確定し、なければ取り消す。
         /// 入力のない追加中の行は .NET では新規行なので、その下の新規行への移動はこの行に留まる (Mono の呼び出し元の行番号をずらさない)
         /// </summary>
