@@ -86,6 +86,29 @@ namespace Tests.VALVIREN
             }
         }
 
+        // 行ヘッダをマウスで右クリックして、コンテキストメニューの項目をクリックする
+        private static void RowHeaderMenu(DataGridView grid, int row, string item)
+        {
+            System.Drawing.Rectangle bounds = grid.GetRowDisplayRectangle(row, false);
+            var e = new MouseEventArgs(MouseButtons.Right, 1, grid.RowHeadersWidth / 2, bounds.Y + bounds.Height / 2, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+            {
+                typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { e });
+            }
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid.ContextMenuStrip, new object[] { new ToolStripItemClickedEventArgs(grid.ContextMenuStrip.Items[item]) });
+        }
+
+        // 新規行に納寸 L、W、H を入れて、新規行に移る
+        private static void TypeRow(DataGridView grid, string length, string width, string height)
+        {
+            Click(grid, "ColLength", grid.NewRowIndex);
+            TypeAndTab(grid, length);
+            TypeAndTab(grid, width);
+            TypeAndTab(grid, height);
+            Click(grid, "ColLength", grid.NewRowIndex);
+        }
+
         // 入力を始めて (キー入力と同じく BeginEdit)、テキストを入れる
         private static void Type(DataGridView grid, string text)
         {
@@ -180,6 +203,39 @@ namespace Tests.VALVIREN
             Assert.Single(wood.Rows);
             Assert.Equal(1700m, wood.Rows[0]["Length"]);
             Assert.Equal(60m, wood.Rows[0]["Width"]);
+        }
+
+        [Fact]
+        public void RowCopiedAndPastedOnTheNewRowIsAddedAndSaved()
+        {
+            var wood = EnterWoodRowsAndSave(grid =>
+            {
+                TypeRow(grid, "1000", "50", "30");
+                RowHeaderMenu(grid, 0, "toolStripMenuItemCopy");
+                RowHeaderMenu(grid, grid.NewRowIndex, "toolStripMenuItemPaste");
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal(0.0015m, grid["ColUnitVolume", 1].Value);
+            });
+            Assert.Equal(2, wood.Rows.Count);
+            foreach (DataRow row in wood.Rows)
+            {
+                Assert.Equal(new object[] { 1000m, 50m, 30m }, new[] { row["Length"], row["Width"], row["Height"] });
+            }
+        }
+
+        [Fact]
+        public void InsertedRowLeavesEachRowItsOwnComputedFigures()
+        {
+            var wood = EnterWoodRowsAndSave(grid =>
+            {
+                TypeRow(grid, "1800", "90", "24");
+                TypeRow(grid, "1000", "50", "30");
+                RowHeaderMenu(grid, 0, "toolStripMenuItemInsertRow");
+                Assert.Null(grid["ColUnitVolume", 0].Value);
+                Assert.Equal(0.0039m, grid["ColUnitVolume", 1].Value);
+                Assert.Equal(0.0015m, grid["ColUnitVolume", 2].Value);
+            });
+            Assert.Equal(new object[] { System.DBNull.Value, 1800m, 1000m }, wood.Rows.Cast<DataRow>().Select(r => r["Length"]));
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using System.ComponentModel;
+using System.Text;
 using WeldaNex.Junks;
 using WeldaNex.Error;
 
@@ -107,6 +108,8 @@ namespace WeldaNex.DataGrid
         /// <summary>
         /// データソースに行が追加されたのに、グリッドの行がそれより多くなった場合は、余分な行を取り除く。
         /// (Mono の DataView は AddNew した行の確定時にも ItemAdded を通知し、DataGridView はそのたびに行を追加する)
+        /// 途中に挿入された場合は、最後に追加されたグリッドの行を挿入位置に移し、カレントセルをデータソースの位置の行に戻す。
+        /// (Mono の DataGridView は挿入された行も最後に追加するので、連結されていないセルの値が別の行のものになる)
         /// </summary>
         /// <param name="sender">イベント発生オブジェクト</param>
         /// <param name="e">イベント引数</param>
@@ -116,6 +119,16 @@ namespace WeldaNex.DataGrid
             if (e.ListChangedType == ListChangedType.ItemAdded && dataRowCount > boundSource.Count)
             {
                 this.Rows.RemoveAt(dataRowCount - 1);
+            }
+            else if (isMono && e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex < dataRowCount - 1)
+            {
+                DataGridViewRow inserted = this.Rows[dataRowCount - 1];
+                this.Rows.Remove(inserted);
+                this.Rows.Insert(e.NewIndex, inserted);
+                if (this.CurrentCell != null && this.CurrentCell.RowIndex != boundSource.Position)
+                {
+                    this.CurrentCell = this[this.CurrentCell.ColumnIndex, boundSource.Position];
+                }
             }
         }
 
@@ -228,6 +241,22 @@ namespace WeldaNex.DataGrid
                 rowIndex = this.CurrentRow.Index;
             }
             base.SetSelectedCellCore(columnIndex, rowIndex, selected);
+        }
+
+
+        /// <summary>
+        /// マウスボタン押下時に、行ヘッダであれば、.NET の CellMouseDown と同じく、セル上でのマウスボタン操作の処理をする
+        /// (Mono は行ヘッダでは CellMouseDown を発生させない)
+        /// </summary>
+        /// <param name="e">イベント引数</param>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            HitTestInfo hit = this.HitTest(e.X, e.Y);
+            if (isMono && hit.Type == DataGridViewHitTestType.RowHeader)
+            {
+                SaDataGridView_CellMouseDown(this, new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y - this.GetRowDisplayRectangle(hit.RowIndex, false).Y, e));
+            }
         }
 
 
@@ -502,6 +531,53 @@ namespace WeldaNex.DataGrid
 
 
         /// <summary>
+        /// クリップボードにコピーする内容を取得する
+        /// (Mono は表示されていない列のセルも含めるので、.NET と同じく、選択されたセルを囲む範囲の表示されている列を、タブ区切りのテキストにする)
+        /// </summary>
+        /// <returns>クリップボードにコピーする内容 (選択されたセルがなければ null)</returns>
+        public override DataObject GetClipboardContent()
+        {
+            if (!isMono)
+            {
+                return base.GetClipboardContent();
+            }
+
+            int firstRow = Int32.MaxValue, lastRow = -1, firstCol = Int32.MaxValue, lastCol = -1;
+            foreach (DataGridViewCell cell in this.SelectedCells)
+            {
+                if (cell.Visible)
+                {
+                    firstRow = Math.Min(firstRow, cell.RowIndex);
+                    lastRow = Math.Max(lastRow, cell.RowIndex);
+                    firstCol = Math.Min(firstCol, cell.ColumnIndex);
+                    lastCol = Math.Max(lastCol, cell.ColumnIndex);
+                }
+            }
+            if (lastRow < 0)
+            {
+                return null;
+            }
+
+            StringBuilder text = new StringBuilder();
+            for (int i = firstRow; i <= lastRow; i++)
+            {
+                for (int j = firstCol; j <= lastCol; j++)
+                {
+                    DataGridViewCell cell = this.Rows[i].Cells[j];
+                    if (cell.Visible)
+                    {
+                        text.Append(cell.Selected ? Convert.ToString(cell.FormattedValue) : string.Empty);
+                        text.Append(j < lastCol ? "\t" : (i < lastRow ? "\r\n" : string.Empty));
+                    }
+                }
+            }
+            DataObject data = new DataObject();
+            data.SetText(text.ToString(), TextDataFormat.UnicodeText);
+            return data;
+        }
+
+
+        /// <summary>
         /// クリップボードにコピー
         /// </summary>
 		private void CopyToClipboard()
@@ -527,8 +603,8 @@ namespace WeldaNex.DataGrid
                 // クリップボードからテキストデータを取得
                 string strClips = Clipboard.GetText(TextDataFormat.UnicodeText);
 
-                // クリップボードから取得したデータよりトリムした文字列に改行記号差し替え
-                strClips = strClips.Trim();
+                // クリップボードから取得したデータよりトリムした文字列に改行記号差し替え (先頭の空のセルのタブは残す)
+                strClips = strClips.Trim('\r', '\n');
                 strClips = strClips.Replace("\r\n", "\n");
                 strClips = strClips.Replace("\r", "\n");
 
@@ -545,7 +621,8 @@ namespace WeldaNex.DataGrid
                 int colsCount = startCol;
 
                 // グリッドの選択行が1行のみの場合、列取得開始位置を0にし、データ数として行で取得する
-                if (this.SelectedRows.Count == 1)
+                // (Mono の SelectedRows は選択された新規行を含まないので、それも数える)
+                if (this.SelectedRows.Count + ((isMono && this.NewRowIndex >= 0 && this.Rows[this.NewRowIndex].Selected) ? 1 : 0) == 1)
                 {
                     startCol = 0;
                     colsCount = 0;
@@ -597,6 +674,12 @@ namespace WeldaNex.DataGrid
                                 if (cell.Visible == true && cell.ReadOnly == false)
                                 {
                                     CurrentCell = cell;
+                                    // Mono では新規行に入ってもデータソースに行が追加されないので、.NET と同じく追加して、その行をカレント行にする
+                                    if (isMono)
+                                    {
+                                        bs.AddNew();
+                                        CurrentCell = this.Rows[i].Cells[j];
+                                    }
                                     bs.EndEdit();
                                     bIsSetCell = true;
                                     break;
