@@ -75,26 +75,28 @@ namespace Tests.VALVIREN
             Assert.Equal(1, wood.Rows[0]["MaterialNo"]);
         }
 
-        // 木材木拾いタブのグリッドのセルを、マウスと同じく押して離す
-        private static void Click(DataGridView grid, string column, int row)
+        // グリッドの位置 (x, y) で、マウスと同じくボタンを押して離す
+        private static void Press(DataGridView grid, MouseButtons button, int x, int y)
         {
-            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
-            var e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            var e = new MouseEventArgs(button, 1, x, y, 0);
             foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
             {
                 typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { e });
             }
         }
 
+        // 木材木拾いタブのグリッドのセルを、マウスと同じく押して離す
+        private static void Click(DataGridView grid, string column, int row)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            Press(grid, MouseButtons.Left, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+        }
+
         // 行ヘッダをマウスで右クリックして、コンテキストメニューの項目をクリックする
         private static void RowHeaderMenu(DataGridView grid, int row, string item)
         {
             System.Drawing.Rectangle bounds = grid.GetRowDisplayRectangle(row, false);
-            var e = new MouseEventArgs(MouseButtons.Right, 1, grid.RowHeadersWidth / 2, bounds.Y + bounds.Height / 2, 0);
-            foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
-            {
-                typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { e });
-            }
+            Press(grid, MouseButtons.Right, grid.RowHeadersWidth / 2, bounds.Y + bounds.Height / 2);
             typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(grid.ContextMenuStrip, new object[] { new ToolStripItemClickedEventArgs(grid.ContextMenuStrip.Items[item]) });
         }
