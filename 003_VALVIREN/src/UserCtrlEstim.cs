@@ -203,7 +203,8 @@ namespace VALVIREN
 					DataGridViewRow row = dgview.Rows[i];
 					if (!row.IsNewRow)
 					{
-						dgview.Rows.Remove(row);
+						// データソースから削除する (Mono では Rows.Remove がデータソースに反映されない)
+						bindingSourceTRN_ESTIM.Remove(row.DataBoundItem);
 					}
 				}
 

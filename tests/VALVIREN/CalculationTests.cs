@@ -59,20 +59,6 @@ namespace Tests.VALVIREN
             return orderNo;
         }
 
-        // 利用者と同じく各タブを開いて表示する (グリッドはタブを開いたときに行を持つ)
-        private static FormEstimate Show(FormEstimate form)
-        {
-            form.Show();
-            Application.DoEvents();
-            TabControl tabs = FormHelper.Find<TabControl>(form, "tabControl");
-            foreach (TabPage page in tabs.TabPages)
-            {
-                tabs.SelectedTab = page;
-                Application.DoEvents();
-            }
-            return form;
-        }
-
         private static decimal Cell(DataGridView grid, string column, int row)
         {
             return Convert.ToDecimal(grid[column, row].Value);
@@ -95,7 +81,7 @@ namespace Tests.VALVIREN
             using (var answers = new MessageBoxAnswerer())
             using (var list = new FormOrderList())
             {
-                FormEstimate form = Show(new FormEstimate(list, orderNo));
+                FormEstimate form = EstimateFormTests.Open(new FormEstimate(list, orderNo));
                 object wood = EstimateFormTests.Field<object>(form, "m_wood");
                 FormHelper.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
                 Application.DoEvents();
@@ -138,21 +124,26 @@ namespace Tests.VALVIREN
         }
     
         [Fact]
-        public void SumUpCollectsEachTabsRowsWithSeparators()
+        public void SumUpCollectsEveryTabsRowsOnceWithSeparators()
         {
             int orderNo = SaveOrder(order => { },
                 new[] { new object[] { "側板", 2000m, 100m, 50m, false, 3m, 4000m, 50000m } },
                 new[] { new object[] { 3, "釘", null, 100m, "本", 10m }, new object[] { 4, "防錆紙", "幅 1m", 2m, "m2", 800m } });
 
-            using (new MessageBoxAnswerer())
+            using (new MessageBoxAnswerer { Answer = DialogResult.Yes })
             using (var list = new FormOrderList())
             {
-                FormEstimate form = Show(new FormEstimate(list, orderNo));
-                var table = new valvirenDataSet.TRN_ESTIMDataTable();
-                Assert.True(form.SumUpEsitimateItems(table));
+                // 開いてどの木拾いタブも選ばずに、見積書作成タブで見積項目集計を二度 (前の集計は消える)
+                FormEstimate form = EstimateFormTests.Open(new FormEstimate(list, orderNo));
+                FormHelper.Find<TabControl>(form, "tabControl").SelectedTab = FormHelper.Find<TabPage>(form, "tabPageEstim");
+                Application.DoEvents();
+                FormHelper.Find<Button>(form, "buttonSumUp").PerformClick();
+                FormHelper.Find<Button>(form, "buttonSumUp").PerformClick();
 
-                var rows = table.ToList();
+                object estim = EstimateFormTests.Field<object>(form, "m_estim");
+                var rows = EstimateFormTests.Field<valvirenDataSet>(estim, "valvirenDS").TRN_ESTIM.Where(r => r.RowState != DataRowState.Deleted).ToList();
                 Assert.Equal(new[] { 1, 5, 3, 5, 4, 5 }, rows.Select(r => r.Division));
+                Assert.Equal(7, EstimateFormTests.Field<DataGridView>(estim, "dataGridView").Rows.Count);
                 Assert.Equal("側板", rows[0].Name);
                 Assert.Equal("2,000 ×   100 ×   50", rows[0].Spec.Trim());
                 Assert.Equal(0.01m, rows[0].Volume);
@@ -176,7 +167,7 @@ namespace Tests.VALVIREN
             using (new MessageBoxAnswerer())
             using (var list = new FormOrderList())
             {
-                FormEstimate form = Show(new FormEstimate(list, orderNo));
+                FormEstimate form = EstimateFormTests.Open(new FormEstimate(list, orderNo));
                 Func<string, DataGridView> grid = tab => EstimateFormTests.Field<DataGridView>(
                     EstimateFormTests.Field<object>(form, tab), "dataGridView");
 
@@ -209,7 +200,7 @@ namespace Tests.VALVIREN
             using (new MessageBoxAnswerer())
             using (var list = new FormOrderList())
             {
-                FormEstimate form = Show(new FormEstimate(list, orderNo));
+                FormEstimate form = EstimateFormTests.Open(new FormEstimate(list, orderNo));
                 var items = form.GetEtcCostItems();
                 // 施工費 (工数 × 単価)、屋根関係費用、足場 (段 × 長さ)、重機代。「その他費用」は含めない
                 Assert.Equal(new[] { "施工費", "屋根関係費用", "足場", "重機代" }, items.Select(i => i.ItemName));

@@ -29,23 +29,11 @@ namespace Tests.VALVIREN
             return Field<BindingSource>(Field<object>(form, "m_wood"), "bindingSourceTRN_MATERIAL");
         }
 
-        // 表示し、loadTabs なら各タブのユーザー コントロールの Load を発生させる
-        // (.NET は Estimate_Load でタブ ページを Visible にしたときに各タブのコントロールを作成して Load を発生させるが、
-        //  Mono はタブを開くまで作成しないため、同じ時点で Load を発生させる)
-        internal static FormEstimate Open(FormEstimate form, bool loadTabs)
+        // プログラムと同じく表示する
+        internal static FormEstimate Open(FormEstimate form)
         {
             form.Show();
             Application.DoEvents();
-            if (loadTabs)
-            {
-                foreach (TabPage page in FormHelper.Find<TabControl>(form, "tabControl").TabPages)
-                {
-                    foreach (UserControl control in page.Controls.OfType<UserControl>())
-                    {
-                        typeof(UserControl).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-                    }
-                }
-            }
             return form;
         }
 
@@ -131,7 +119,7 @@ namespace Tests.VALVIREN
             using (var answers = new MessageBoxAnswerer())
             using (var list = new FormOrderList())
             {
-                FormEstimate form = Open(new FormEstimate(list), true);
+                FormEstimate form = Open(new FormEstimate(list));
                 FormHelper.Find<TextBox>(form, "textBoxOrderCode").Text = "B-201";
                 FormHelper.Find<TabControl>(form, "tabControl").SelectedIndex = 1;
                 DataGridView grid = Field<DataGridView>(Field<object>(form, "m_wood"), "dataGridView");
@@ -247,7 +235,7 @@ namespace Tests.VALVIREN
             using (var list = new FormOrderList())
             {
                 // 新規作成: マスタの単価・掛率が初期値になる
-                FormEstimate form = Open(new FormEstimate(list), false);
+                FormEstimate form = Open(new FormEstimate(list));
                 Assert.Equal("18,600", FormHelper.Find<TextBox>(form, "textBoxUnitCarpenterProcess").Text);
                 Assert.Equal("70", FormHelper.Find<TextBox>(form, "textBoxCostRate").Text);
                 FormHelper.Find<TextBox>(form, "textBoxOrderCode").Text = "A-001";
@@ -265,10 +253,15 @@ namespace Tests.VALVIREN
                 form.Close();
                 Assert.Empty(answers.Messages);
 
+                // 開いて何も変えずに閉じると確認されない
+                Open(new FormEstimate(list, orderNo)).Close();
+                Assert.Empty(answers.Messages);
+
                 // 開き直すと同じ値
-                form = Open(new FormEstimate(list, orderNo), true);
+                form = Open(new FormEstimate(list, orderNo));
                 Assert.Equal("A-001", FormHelper.Find<TextBox>(form, "textBoxOrderCode").Text);
                 Assert.Equal("山田木材", FormHelper.Find<TextBox>(form, "textBoxCustomerName").Text);
+                Assert.Equal("18,600", FormHelper.Find<TextBox>(form, "textBoxUnitCarpenterProcess").Text);
                 Assert.Equal("側板", ((DataRowView)WoodRows(form)[0])["Name"]);
                 // 変更したまま閉じると確認される
                 FormHelper.Find<TextBox>(form, "textBoxCustomerName").Text = "鈴木梱包";
@@ -276,15 +269,17 @@ namespace Tests.VALVIREN
                 Assert.Contains(answers.Messages, m => m.Contains("変更内容は保存されていません"));
                 answers.Messages.Clear();
 
-                // コピーして新規作成: 新しい OrderNo で同じ内容
+                // コピーして新規作成: 新しい OrderNo で同じ内容 (工事名だけ変えて)。保存の後は確認されずに閉じる
                 form = new FormEstimate(list);
                 form.OrderNoOfCopySrc = orderNo;
-                Open(form, true);
+                Open(form);
+                FormHelper.Find<TextBox>(form, "textBoxConstructionName").Text = "第2期";
                 int copyNo = Save(form, answers);
                 Assert.NotEqual(orderNo, copyNo);
                 AssertSavedOrder(copyNo);
                 AssertSavedOrder(orderNo);
                 form.Close();
+                Assert.Empty(answers.Messages);
             }
         }
     }

@@ -57,7 +57,7 @@ namespace Tests.VALVIREN
             using (new MessageBoxAnswerer())
             using (var list = new FormOrderList())
             {
-                FormEstimate estimate = EstimateFormTests.Open(new FormEstimate(list), false);
+                FormEstimate estimate = EstimateFormTests.Open(new FormEstimate(list));
                 Assert.Equal("20,000", FormHelper.Find<TextBox>(estimate, "textBoxUnitAssemblyCost").Text);
                 Assert.Equal("75", FormHelper.Find<TextBox>(estimate, "textBoxCostRate").Text);
                 estimate.Close();

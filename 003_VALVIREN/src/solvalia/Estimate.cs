@@ -533,6 +533,7 @@ namespace VALVIREN
 				m_titlePrefix = this.Text;
 				//--- コントロールの初期化
 				InitControls();
+				SuppressWriteBackOnDisplay();
 				//--- DBからデータを読み込み
 				if ( true == IsNewMode ) {
 					if ( true == IsCopyMode ) {
@@ -559,6 +560,10 @@ namespace VALVIREN
 				tabControl.TabPages[ "tabPageMetal" ].Visible = true;
 				tabControl.TabPages[ "tabPageEtc" ].Visible = true;
 				tabControl.TabPages[ "tabPageEstim" ].Visible = true;
+				// Mono では TabPage.Visible が何もせず、選ばれたタブしか読み込まないので、各タブを一度選んで読み込む
+				for ( int i = tabControl.TabCount - 1; i >= 0; i-- ) {
+					tabControl.SelectedIndex = i;
+				}
 
 				//--- ウィンドウサイズ
 				Size size = Properties.Settings.Default.EstimateWindowSize;
@@ -1592,6 +1597,21 @@ namespace VALVIREN
 		   }
 			catch ( System.Exception ex ) {
 				ErrorManager.ShowExceptionMessage( ex );
+			}
+		}
+
+		/// <summary>
+		/// 受注データを表示する間は、表示したテキストをデータに書き戻さないようにする
+		/// (Mono のバインドは表示による変更でも値を書き戻し、変更のない受注を変更ありにするため、.NET と同じくする)
+		/// </summary>
+		private void SuppressWriteBackOnDisplay()
+		{
+			foreach ( Binding binding in bindingSourceTRN_ORDER.CurrencyManager.Bindings ) {
+				Binding target = binding;
+				DataSourceUpdateMode mode = target.DataSourceUpdateMode;
+				target.FormattingEnabled = true;		// Mono はコンストラクタの formattingEnabled を捨てる
+				target.Format += delegate { target.DataSourceUpdateMode = DataSourceUpdateMode.Never; };
+				target.BindingComplete += delegate { target.DataSourceUpdateMode = mode; };
 			}
 		}
 		#endregion
