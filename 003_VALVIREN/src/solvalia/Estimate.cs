@@ -1607,11 +1607,10 @@ namespace VALVIREN
 		private void SuppressWriteBackOnDisplay()
 		{
 			foreach ( Binding binding in bindingSourceTRN_ORDER.CurrencyManager.Bindings ) {
-				Binding target = binding;
-				DataSourceUpdateMode mode = target.DataSourceUpdateMode;
-				target.FormattingEnabled = true;		// Mono はコンストラクタの formattingEnabled を捨てる
-				target.Format += delegate { target.DataSourceUpdateMode = DataSourceUpdateMode.Never; };
-				target.BindingComplete += delegate { target.DataSourceUpdateMode = mode; };
+				DataSourceUpdateMode mode = binding.DataSourceUpdateMode;
+				binding.FormattingEnabled = true;		// Mono はコンストラクタの formattingEnabled を捨てる
+				binding.Format += delegate { binding.DataSourceUpdateMode = DataSourceUpdateMode.Never; };
+				binding.BindingComplete += delegate { binding.DataSourceUpdateMode = mode; };
 			}
 		}
 		#endregion
