@@ -282,5 +282,37 @@ namespace Tests.VALVIREN
                 Assert.Empty(answers.Messages);
             }
         }
+
+        [Fact]
+        public void CancelAfterDecliningToCloseShowsTheSavedValues()
+        {
+            using (var answers = new MessageBoxAnswerer())
+            using (var list = new FormOrderList())
+            {
+                FormEstimate form = Open(new FormEstimate(list));
+                FormHelper.Find<TextBox>(form, "textBoxOrderCode").Text = "E-623";
+                FormHelper.Find<TextBox>(form, "textBoxCustomerName").Text = "Sato";
+                int orderNo = Save(form, answers);
+                form.Close();
+
+                // 変更して閉じる → いいえ、取り消し → はい
+                form = Open(new FormEstimate(list, orderNo));
+                TextBox customer = FormHelper.Find<TextBox>(form, "textBoxCustomerName");
+                customer.Text = "Suzuki";
+                answers.Answer = DialogResult.No;
+                FormHelper.Find<Button>(form, "buttonClose").PerformClick();
+                answers.Answer = DialogResult.Yes;
+                FormHelper.Find<Button>(form, "buttonCancel").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(2, answers.Messages.Count);
+                Assert.Equal("Sato", customer.Text);
+
+                // 取り消した後は確認されずに閉じる
+                answers.Messages.Clear();
+                FormHelper.Find<Button>(form, "buttonClose").PerformClick();
+                Assert.Empty(answers.Messages);
+                Assert.True(form.IsDisposed);
+            }
+        }
     }
 }

@@ -26,7 +26,8 @@ namespace Tests.VALVIREN
                         // Mono の MessageBoxForm は本文を文字列のフィールドに持つ
                         Messages.Add(string.Join(" ", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                             .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form))));
-                        Button button = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == Answer)
+                        // Mono の「No」ボタンの DialogResult は Cancel なので、文字でも探す
+                        Button button = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == Answer || b.Text == Answer.ToString())
                             ?? form.Controls.OfType<Button>().First();
                         button.PerformClick();
                     }

@@ -754,6 +754,8 @@ namespace VALVIREN
 
 				///--- クリア
 				this.valvirenDS.TRN_ORDER.RejectChanges();
+				// Mono は編集中でないと戻した値をコントロールに表示しないので、表示し直す
+				this.bindingSourceTRN_ORDER.ResetBindings( false );
 				m_wood.RejectChanges();
 				m_resale.RejectChanges();
 				m_metal.RejectChanges();
