@@ -161,7 +161,7 @@ namespace VALVIREN
 			this.dataGridView.DataSource = this.bindingSourceTRN_ESTIM;
 			this.dataGridView.ImeMode = System.Windows.Forms.ImeMode.Disable;
 			this.dataGridView.ImeOnColumns = new string[] {
-        "ColCmbNote"};
+        "ColNote"};
 			this.dataGridView.Location = new System.Drawing.Point(3, 3);
 			this.dataGridView.Name = "dataGridView";
 			this.dataGridView.RowTemplate.Height = 21;

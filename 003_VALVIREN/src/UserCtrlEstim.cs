@@ -137,6 +137,10 @@ namespace VALVIREN
 		public void RejectChanges()
 		{
 			valvirenDS.TRN_ESTIM.RejectChanges();
+			if (IsCopyMode)
+			{
+				MakeCopyData();
+			}
 			// コンボボックスカラムの初期化
 			InitComboBoxColumnItems();
 
@@ -430,7 +434,11 @@ namespace VALVIREN
 						// NOP
 						break;
 				}
-				e.Cancel = false;
+				// 入力中の値でなければ (表示されている値)、エラー表示だけでセルに留めない
+				if (!dgv.IsCurrentCellInEditMode)
+				{
+					e.Cancel = false;
+				}
 			}
 			catch (Exception ex)
 			{
@@ -823,9 +831,9 @@ namespace VALVIREN
 					marketPriceDecRate = (decimal)rate / 100m;
 				}
 
-				if (marketPriceDecRate > 0)
+				if (marketPriceDecRate > 0 && count > 0)
 				{
-					unitMarketPrice = Decimal.Round(((decimal)retailPrice) * marketPriceDecRate / count / 10) * 10;
+					unitMarketPrice = Decimal.Round(((decimal)retailPrice) * marketPriceDecRate / count / 10, 0, MidpointRounding.AwayFromZero) * 10;
 					dgview["ColUnitMarketPrice", rowIndex].Value = unitMarketPrice;
 				}
 			}
@@ -883,7 +891,7 @@ namespace VALVIREN
 					textBoxRealCostRate.Text		= calcRealCostRatePercent.ToString("N0");
 				}
 			}
-			else if (col == "ColRetailPrice" || col == "ColMarketPrice")
+			if (col == "ColRetailPrice" || col == "ColMarketPrice")
 			{
 				// [見積金額] と [仕切金額] が変更された場合
 

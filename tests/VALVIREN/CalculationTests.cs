@@ -64,6 +64,24 @@ namespace Tests.VALVIREN
             return Convert.ToDecimal(grid[column, row].Value);
         }
 
+        // タブを開き、先頭行のセルに負の値を入れて Tab: 受け付けずにセルに留まり、Esc (編集の取り消し) で元の値に戻って保存できる
+        private static void AssertNegativeRefused(FormEstimate form, string tab, string control, string column)
+        {
+            FormHelper.Find<TabControl>(form, "tabControl").SelectedTab = FormHelper.Find<TabPage>(form, tab);
+            Application.DoEvents();
+            var grid = EstimateFormTests.Field<DataGridView>(EstimateFormTests.Field<object>(form, control), "dataGridView");
+            object before = grid[column, 0].Value;
+            grid.Focus();
+            grid.CurrentCell = grid[column, 0];
+            EstimateFormTests.TypeAndTab(grid, "-1");
+            Assert.Equal(column, grid.CurrentCell.OwningColumn.Name);
+            Assert.Equal("正の値を入力してください。", grid.Rows[0].ErrorText);
+            grid.CancelEdit();
+            Assert.Equal(before, grid[column, 0].Value);
+            // 保存と同じく検証すると、取り消した入力のエラーは残らない
+            Assert.True(form.ValidateChildren(ValidationConstraints.Selectable | ValidationConstraints.Visible));
+        }
+
         [Fact]
         public void WoodRowsWithAndWithoutHalfCutAndTheHeaderTotals()
         {
@@ -119,6 +137,7 @@ namespace Tests.VALVIREN
                 // 製造経費 (小計１) を原寸材積の比で各行に配る: 0.0462 / 0.0894 × 38,988 = 20,148
                 Assert.Equal("20,148", grid["ColSubtotal", 0].Value);
                 Assert.Equal("22,458", grid["ColTotal", 0].Value);
+                AssertNegativeRefused(form, "tabPageWood", "m_wood", "ColCount");
                 form.Close();
             }
         }
@@ -152,6 +171,11 @@ namespace Tests.VALVIREN
                 Assert.Equal("防錆紙", rows[4].Name);
                 Assert.Equal("幅 1m", rows[4].Spec);
                 Assert.Equal(1600m, rows[4].TotalCost);
+                AssertNegativeRefused(form, "tabPageEstim", "m_estim", "ColUnitRetailPrice");
+                // 備考の列では IME をオンにする
+                var estimGrid = EstimateFormTests.Field<DataGridView>(estim, "dataGridView");
+                estimGrid.CurrentCell = estimGrid["ColNote", 0];
+                Assert.Equal(ImeMode.On, estimGrid.ImeMode);
                 form.Close();
             }
         }
@@ -182,6 +206,9 @@ namespace Tests.VALVIREN
                 // ヘッダの木材金額には転売品が、金物金額には金物が入る
                 Assert.Equal("5,000", FormHelper.Find<TextBox>(form, "textBoxWoodCost").Text);
                 Assert.Equal("1,000", FormHelper.Find<TextBox>(form, "textBoxMetalCost").Text);
+                AssertNegativeRefused(form, "tabPageResale", "m_resale", "ColCount");
+                AssertNegativeRefused(form, "tabPageMetal", "m_metal", "ColCount");
+                AssertNegativeRefused(form, "tabPageEtc", "m_etc", "ColCount");
                 form.Close();
             }
         }

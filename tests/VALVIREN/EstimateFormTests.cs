@@ -107,7 +107,7 @@ namespace Tests.VALVIREN
         }
 
         // テキストを入れて Tab で次のセルへ
-        private static void TypeAndTab(DataGridView grid, string text)
+        internal static void TypeAndTab(DataGridView grid, string text)
         {
             Type(grid, text);
             typeof(DataGridView).GetMethod("ProcessTabKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Tab });
@@ -273,6 +273,12 @@ namespace Tests.VALVIREN
                 form = new FormEstimate(list);
                 form.OrderNoOfCopySrc = orderNo;
                 Open(form);
+                // 取り消してもコピーした内容のまま
+                answers.Answer = DialogResult.Yes;
+                FormHelper.Find<Button>(form, "buttonCancel").PerformClick();
+                Application.DoEvents();
+                Assert.DoesNotContain(answers.Messages, m => m.Contains("エラー"));
+                answers.Messages.Clear();
                 FormHelper.Find<TextBox>(form, "textBoxConstructionName").Text = "第2期";
                 int copyNo = Save(form, answers);
                 Assert.NotEqual(orderNo, copyNo);

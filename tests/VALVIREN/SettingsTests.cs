@@ -41,6 +41,8 @@ namespace Tests.VALVIREN
                 Application.DoEvents();
                 Edit(form, "tabPageUnitPrices", "textBoxUnitAssemblyCost", "20,000");
                 Edit(form, "tabPageRates", "textBoxCostRate", "75");
+                Edit(form, "tabPageRates", "textBoxRateConsumptionTax", "0");
+                Assert.Equal("0", FormHelper.Find<TextBox>(form, "textBoxRateConsumptionTax").Text);
                 Edit(form, "tabPageYayoiSales", "textBoxItemCode", "9001");
                 Assert.True(form.HasUnsavedChangesInPropertyPages);
 
@@ -51,6 +53,7 @@ namespace Tests.VALVIREN
 
             Assert.Equal(20000m, new MST_UNITTableAdapter().GetData().FindByName("UnitAssemblyCost").Price);
             Assert.Equal(75m, new MST_RATETableAdapter().GetData().FindByName("RateProfit").Rate);
+            Assert.Equal(0m, new MST_RATETableAdapter().GetData().FindByName("RateConsumptionTax").Rate);
             Assert.Equal("9001", global::VALVIREN.Properties.Settings.Default.YayoiItemCode);
 
             // 新しい見積の初期値になる

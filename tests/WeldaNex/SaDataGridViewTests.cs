@@ -62,6 +62,15 @@ namespace Tests.WeldaNex
                 Assert.Equal(10m, table.Rows[1]["Count"]);
                 Assert.Equal("y", table.Rows[2]["Name"]);
                 Assert.Equal(20m, table.Rows[2]["Count"]);
+
+                // 何も選択されていなければ、コピーしてもクリップボードはそのまま。カレントセルがない時のキー操作も何もしない
+                grid.ClearSelection();
+                Click(grid, "toolStripMenuItemCopy");
+                Assert.Equal("x\t10\r\ny\t20", Clipboard.GetText());
+                grid.Focus();
+                grid.CurrentCell = null;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
             });
         }
 

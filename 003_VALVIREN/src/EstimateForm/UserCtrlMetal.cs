@@ -190,6 +190,11 @@ namespace VALVIREN
         public void RejectChanges()
         {
             valvirenDS.TRN_MATERIAL.RejectChanges();
+            if (IsCopyMode)
+            {
+                // コピー作成
+                MakeCopyData();
+            }
 
             // コンボボックスの選択候補を手動で設定
             InitComboBoxColumnItems();
@@ -406,7 +411,11 @@ namespace VALVIREN
                         break;
                 }
 
-                e.Cancel = false;
+                // 入力中の値でなければ (表示されている値)、エラー表示だけでセルに留めない
+                if (!dgv.IsCurrentCellInEditMode)
+                {
+                    e.Cancel = false;
+                }
             }
             catch (Exception ex)
             {

@@ -59,7 +59,7 @@ namespace VALVIREN
                     {
                         item.Value = row.Rate;
                     }
-                    item.TextBox.Text = item.Value.ToString("#.#");
+                    item.TextBox.Text = item.Value.ToString("0.#");
                 }
             }
             catch (Exception ex)
@@ -99,7 +99,7 @@ namespace VALVIREN
                             HasUnsavedChange = true;
                         }
                     }
-                    dataItem.TextBox.Text = dataItem.Value.ToString("#.#");
+                    dataItem.TextBox.Text = dataItem.Value.ToString("0.#");
                     break;
                 }
             }

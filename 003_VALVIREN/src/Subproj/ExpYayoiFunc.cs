@@ -213,7 +213,7 @@ namespace VALVIREN
 
                     // 品名
                     builder.Append("\"");
-                    if (!row.IsNameNull()) builder.Append(row.Name);
+                    if (!row.IsNameNull()) builder.Append(row.Name.Replace("\"", "\"\""));
                     builder.Append("\",");
 
                     // 単位
@@ -222,7 +222,7 @@ namespace VALVIREN
                     // 単位名
 
                     builder.Append("\"");
-                    if (!row.IsUnitNull()) builder.Append(row.Unit);
+                    if (!row.IsUnitNull()) builder.Append(row.Unit.Replace("\"", "\"\""));
                     builder.Append("\",");
 
                     // 入力単位
@@ -277,7 +277,7 @@ namespace VALVIREN
 
                     // 摘要
                     builder.Append("\"");
-                    if (!row.IsNoteNull()) builder.Append(row.Note);
+                    if (!row.IsNoteNull()) builder.Append(row.Note.Replace("\"", "\"\""));
                     builder.Append("\",");
 
                     // 手数料(非課金)
@@ -350,7 +350,7 @@ namespace VALVIREN
                         case 4:
                             {
                                 if (!row.IsSpecNull())
-                                    builder.Append(row.Spec);
+                                    builder.Append(row.Spec.Replace("\"", "\"\""));
                             }
                             break;
                         default:
@@ -375,7 +375,7 @@ namespace VALVIREN
                     builder.Append(",");
 
                     // 相手先
-                    builder.Append("\"" + this.CustomerName + "\"");
+                    builder.Append("\"" + this.CustomerName.Replace("\"", "\"\"") + "\"");
 
                     writer.WriteLine(builder.ToString());
 

@@ -82,6 +82,9 @@ namespace VALVIREN {
         // 変更取消
         public void RejectChanges() {
             valvirenDS.TRN_MATERIAL.RejectChanges();
+            if (IsCopyMode) {    // 複製入力
+                MakeCopyData();
+            }
             InitComboBoxColumnItems();
             InitialCalcOnLoad();
         }
@@ -189,7 +192,9 @@ namespace VALVIREN {
                         }
                         break;
                 }
-                e.Cancel = false;
+                if (!dgv.IsCurrentCellInEditMode) {    // 入力中の値でなければ (表示されている値)、エラー表示だけでセルに留めない
+                    e.Cancel = false;
+                }
             } catch (Exception ex) {
                 WeldaNex.Error.ErrorManager.ShowExceptionMessage(ex);
             }

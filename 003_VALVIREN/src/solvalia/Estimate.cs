@@ -765,7 +765,12 @@ namespace VALVIREN
 				///--- それでも新規モードだったら、データを再作成する
 				
 				if ( true == IsNewMode ) {
-					MakeNewData();
+					if ( true == IsCopyMode ) {
+						MakeCopyData();
+					}
+					else {
+						MakeNewData();
+					}
 				}
 			}
 			catch( System.Exception ex ) {
@@ -3028,7 +3033,7 @@ namespace VALVIREN
 			// 
 			// textBoxKumitateKousuu
 			// 
-			this.textBoxKumitateKousuu.DataBindings.Add( new System.Windows.Forms.Binding( "Text", this.bindingSourceTRN_ORDER, "AssemblyManHour", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, "0", "0.####" ) );
+			this.textBoxKumitateKousuu.DataBindings.Add( new System.Windows.Forms.Binding( "Text", this.bindingSourceTRN_ORDER, "AssemblyManHour", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, "0", "0.####" ) );
 			this.textBoxKumitateKousuu.ImeMode = System.Windows.Forms.ImeMode.Disable;
 			this.textBoxKumitateKousuu.Location = new System.Drawing.Point( 122, 267 );
 			this.textBoxKumitateKousuu.MaxLength = 7;

@@ -117,6 +117,7 @@ namespace WeldaNex.Printing
             PointF pos;
             pos = new PointF();
             SizeF szTxt;
+            Font orgFont = font;
             float orgFontSize = font.Size;
             float mag = 1f;
             while (true)
@@ -126,7 +127,9 @@ namespace WeldaNex.Printing
                     break;
 
                 mag -= 0.025f;
-                font = new Font(font.Name, orgFontSize * mag, font.Style);
+                if (font != orgFont)
+                    font.Dispose();
+                font = new Font(orgFont.Name, orgFontSize * mag, orgFont.Style);
             }
 
             // 横方向
@@ -158,6 +161,8 @@ namespace WeldaNex.Printing
             }
 
             gr.DrawString(strData, font, brush, pos);
+            if (font != orgFont)
+                font.Dispose();
         }
 
         public void PrintNoDataWarning()

@@ -125,7 +125,7 @@ namespace WeldaNex.Printing
                     break;
                 }
             }
-            if (!fist)
+            if (!fist && comboBoxPaperSizes.Items.Count > 0)
             {
                 Trace.WriteLine(printerSettings.DefaultPageSettings.PaperSize.ToString());
                 comboBoxPaperSizes.SelectedIndex = 0;

@@ -275,6 +275,26 @@ namespace WeldaNex.DataGrid
 
 
         /// <summary>
+        /// 検証する時に、カレント行にエラーが表示されていれば、.NET と同じく、編集中でないカレントセルも検証し直す
+        /// (Mono は編集の確定時にしかセルを検証しないので、取り消した入力のエラー表示が残り、グリッドから離れられない)
+        /// </summary>
+        /// <param name="e">イベント引数</param>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (isMono && this.CurrentCell != null && !this.IsCurrentCellInEditMode && this.CurrentRow.ErrorText != string.Empty)
+            {
+                // Mono の DataGridViewCellValidatingEventArgs のコンストラクタは internal
+                DataGridViewCellValidatingEventArgs args = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
+                    new object[] { this.CurrentCell.ColumnIndex, this.CurrentCell.RowIndex, this.CurrentCell.FormattedValue }, null);
+                OnCellValidating(args);
+                e.Cancel = args.Cancel;
+            }
+            base.OnValidating(e);
+        }
+
+
+        /// <summary>
         /// スクロールバーイベント
         /// </summary>
         /// <param name="sender">イベント発生オブジェクト</param>
@@ -475,7 +495,7 @@ namespace WeldaNex.DataGrid
         private void SaDataGridView_KeyDown(object sender, KeyEventArgs e)
         {
             // このインスタンスにフォーカスがあり、入力モード中ではない場合・・・
-            if (this.Focused && !this.CurrentCell.IsInEditMode)
+            if (this.Focused && this.CurrentCell != null && !this.CurrentCell.IsInEditMode)
             {
                 // Ctrl-Cが押されたら・・・
                 if (e.Control)
@@ -582,7 +602,7 @@ namespace WeldaNex.DataGrid
         /// </summary>
 		private void CopyToClipboard()
         {
-            string strClips = GetClipboardContent().GetText(TextDataFormat.UnicodeText);
+            string strClips = GetClipboardContent()?.GetText(TextDataFormat.UnicodeText);
             if (strClips != null && strClips != string.Empty)
             {
                 Clipboard.SetText(strClips);

@@ -119,6 +119,10 @@ namespace VALVIREN
             // キャンセルの場合は行いった編集操作を取り消して、変更前の状態にして
             // 登録キーと数量・金額集計表示をきちんと再調整しておく
             this.valvirenDS.TRN_MATERIAL.RejectChanges();
+            if( this.IsCopyMode )
+            {
+                this.MakeCopyData();
+            }
             this.InitComboBoxColumnItems();
             this.InitialCalcOnLoad();
         }
@@ -359,8 +363,11 @@ namespace VALVIREN
                         break;
                 }
 
-                // ここに達したら入力の可否はOK
-                e.Cancel = false;
+                // 入力中の値でなければ (表示されている値)、エラー表示だけでセルに留めない
+                if( !dataGridViewLocal.IsCurrentCellInEditMode )
+                {
+                    e.Cancel = false;
+                }
             }
             catch( Exception ex )
             {

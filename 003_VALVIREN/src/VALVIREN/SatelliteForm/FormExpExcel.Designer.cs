@@ -121,6 +121,7 @@ namespace VALVIREN {
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "EXCEL 出力";
             this.Load += new System.EventHandler(this.FormExpExcel_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormExpExcel_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

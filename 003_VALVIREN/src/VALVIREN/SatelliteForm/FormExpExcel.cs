@@ -97,9 +97,21 @@ namespace VALVIREN {
         /// <param name="sender">イベント シンダー</param>
         /// <param name="e">イベント データ</param>
         private void buttonOK_Click(object sender, System.EventArgs e) {
-            // すべて未チェックの場合は、DialogResult を Cancel に変更する(ダイアログを閉じない)
+            // すべて未チェックの場合は、DialogResult を None に変更する(ダイアログを閉じない)
             if(!(this.ExportsEstimateSheet || this.ExportsEstimateDetailSheet || this.ExportsNouhinSheet || this.ExportsSeikyuSheet)) {
-                this.DialogResult = DialogResult.Cancel;
+                this.DialogResult = DialogResult.None;
+            }
+        }
+
+        /// <summary>
+        /// FormClosing イベント ハンドラ
+        /// (Mono は OK ボタンの Click より先にフォームを閉じるので、すべて未チェックの OK はここで閉じない)
+        /// </summary>
+        /// <param name="sender">イベント シンダー</param>
+        /// <param name="e">イベント データ</param>
+        private void FormExpExcel_FormClosing(object sender, FormClosingEventArgs e) {
+            if(this.DialogResult == DialogResult.OK && !(this.ExportsEstimateSheet || this.ExportsEstimateDetailSheet || this.ExportsNouhinSheet || this.ExportsSeikyuSheet)) {
+                e.Cancel = true;
             }
         }
         #endregion

@@ -100,7 +100,7 @@ namespace VALVIREN
                 TextValidator.CheckRequiredText(sender, e, this.errorProvider);
 
                 if (!e.Cancel) {
-                    TextValidator.CheckRealNumberText(sender, e, this.errorProvider);
+                    TextValidator.CheckMoneyAmountText(sender, e, this.errorProvider);
                 }
             }
             catch (Exception ex) {

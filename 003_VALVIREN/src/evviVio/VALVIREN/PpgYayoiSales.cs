@@ -98,6 +98,7 @@ namespace VALVIREN {
 				textBox.Text = dialog.SelectedPath;
 				this.HasUnsavedChange = true;
 			}
+			dialog.Dispose();
 		}
 
 		#region 得意先コード

@@ -170,6 +170,8 @@ namespace VALVIREN
         public void RejectChanges()
         {
             valvirenDS.TRN_MATERIAL.RejectChanges();
+            if (IsCopyMode)
+                MakeCopyData();
             
             InitComboBoxColumnItems();
             InitialCalcOnLoad();
@@ -437,7 +439,9 @@ namespace VALVIREN
                     default:
                         break;
                 }
-                e.Cancel = false;
+                // 入力中の値でなければ (表示されている値)、エラー表示だけでセルに留めない
+                if (!dgv.IsCurrentCellInEditMode)
+                    e.Cancel = false;
             }
             catch (Exception ex)
             {

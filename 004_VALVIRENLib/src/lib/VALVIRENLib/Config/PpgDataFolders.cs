@@ -101,6 +101,7 @@ namespace VALVIRENLib
         textBox.Text = dlg.SelectedPath;
         HasUnsavedChange = true;
       }
+      dlg.Dispose();
     }
 
     /// <summary>
@@ -129,11 +130,12 @@ namespace VALVIRENLib
       {
         Process p = Process.Start("VALVIRENConf.exe");
         p.WaitForExit();
+        p.Dispose();
 
         // もし変わっていたら変更済みにする
         DataFoldersConfig prevdfConfig = dfConfig;
         LoadConfig();
-        if (dfConfig.Equals(prevdfConfig) == false)
+        if (object.Equals(dfConfig, prevdfConfig) == false)
         {
           HasSavedChange = true;
           HasUnsavedChange = false;
