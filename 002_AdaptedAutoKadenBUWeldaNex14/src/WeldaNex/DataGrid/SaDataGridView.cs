@@ -1182,7 +1182,7 @@ namespace WeldaNex.DataGrid
 
 
 		/// <summary>
-		/// コンテキストメニュー項目コリックイベント
+		/// コンテキストメニュー項目クリックイベント
 		/// </summary>
 		/// <param name="sender">イベント発生オブジェクト</param>
 		/// <param name="e">イベント引数</param>

@@ -114,18 +114,18 @@ namespace WeldaNex.Printing
 
         private void UpdatePaperSizesCombobox()
         {
-            bool fist = false;
+            bool found = false;
             for (int i = 0; i < comboBoxPaperSizes.Items.Count; ++i)
             {
                 if (((PaperSize)comboBoxPaperSizes.Items[i]).PaperName
                     == printerSettings.DefaultPageSettings.PaperSize.PaperName)
                 {
                     comboBoxPaperSizes.SelectedIndex = i;
-                    fist = true;
+                    found = true;
                     break;
                 }
             }
-            if (!fist && comboBoxPaperSizes.Items.Count > 0)
+            if (!found && comboBoxPaperSizes.Items.Count > 0)
             {
                 Trace.WriteLine(printerSettings.DefaultPageSettings.PaperSize.ToString());
                 comboBoxPaperSizes.SelectedIndex = 0;
@@ -134,19 +134,19 @@ namespace WeldaNex.Printing
 
         private void UpdatePaperSourcesCombobox()
         {
-            bool fist = false;
+            bool found = false;
             for (int i = 0; i < comboBoxPaperSources.Items.Count; ++i)
             {
                 if (((PaperSource)comboBoxPaperSources.Items[i]).SourceName
                     == printerSettings.DefaultPageSettings.PaperSource.SourceName)
                 {
                     comboBoxPaperSources.SelectedIndex = i;
-                    fist = true;
+                    found = true;
                     break;
                 }
             }
             // 給紙方法のないプリンタ (CUPS の PDF プリンタなど) では選択しない
-            if (!fist && comboBoxPaperSources.Items.Count > 0)
+            if (!found && comboBoxPaperSources.Items.Count > 0)
             {
                 Trace.WriteLine(printerSettings.DefaultPageSettings.PaperSource.ToString());
                 comboBoxPaperSources.SelectedIndex = 0;
