@@ -1,19 +1,9 @@
 using System;
-using System.Windows.Forms;
-using System.Net.Sockets;
-using System.Timers;
-using SaExcel2k;
-using Microsoft.Win32;
-using System.Net.NetworkInformation;
-using System.Drawing.Text;
-using System.Drawing.Imaging;
-using System.Security.Cryptography;
-using System.Drawing.Drawing2D;
 
 namespace VALVIREN
 {
     /// <summary>
-    /// 费用条目
+    /// 費用項目
     /// </summary>
     public class CostItem
     {
@@ -24,7 +14,7 @@ namespace VALVIREN
         decimal unitPrice = 0m;
 
         /// <summary>
-        /// 费用项目
+        /// 費用項目名
         /// </summary>
         public string ItemName
         {
@@ -33,7 +23,7 @@ namespace VALVIREN
         }
 
         /// <summary>
-        /// 规格
+        /// 規格
         /// </summary>
         public string Spec
         {
@@ -51,7 +41,7 @@ namespace VALVIREN
         }
 
         /// <summary>
-        /// 单位
+        /// 単位
         /// </summary>
         public string UnitName
         {
@@ -60,7 +50,7 @@ namespace VALVIREN
         }
 
         /// <summary>
-        /// 单价
+        /// 単価
         /// </summary>
         public decimal UnitPrice
         {

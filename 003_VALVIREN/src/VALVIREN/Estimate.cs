@@ -577,7 +577,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 見積書作成フォーム毒カーミング
+		/// 見積書作成フォームクロージング
 		/// </summary>
 		private void Estimate_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
@@ -612,7 +612,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 見積書作成フォーム毒クローズド
+		/// 見積書作成フォームクローズド
 		/// </summary>
 		private void Estimate_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
@@ -814,7 +814,7 @@ namespace VALVIREN
 
 		#region テキストフィールドのイベント
 		/// <summary>
-		/// 見積番号テキストフィールド毒ヴァリデーティング
+		/// 見積番号テキストフィールドのヴァリデーティング
 		/// </summary>
 		private void textBoxOrderCode_Validating(object sender, CancelEventArgs e)
 		{
@@ -831,7 +831,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 掛率フィールド毒ヴァリデーティング
+		/// 掛率フィールドのヴァリデーティング
 		/// </summary>
 		private void textBoxRate_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -848,7 +848,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 工数フィールド毒ヴァリデーティング
+		/// 工数フィールドのヴァリデーティング
 		/// </summary>
 		private void textBoxManHour_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -865,7 +865,7 @@ namespace VALVIREN
 		}
 		
 		/// <summary>
-		/// 金額フィールド毒ヴァリデーティング
+		/// 金額フィールドのヴァリデーティング
 		/// </summary>
 		private void textBoxPrice_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -882,7 +882,7 @@ namespace VALVIREN
 		}
 		
 		/// <summary>
-		/// 足場代「段数」フィールド毒ヴァリデーティング
+		/// 足場代「段数」フィールドのヴァリデーティング
 		/// </summary>
 		private void textBoxWorkStandCount_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -899,7 +899,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 足場代「長さ」フィールド毒ヴァリデーティング
+		/// 足場代「長さ」フィールドのヴァリデーティング
 		/// </summary>
 		private void textBoxWorkStandLength_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -916,7 +916,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 単価設定フィールド毒ヴァリデーティング
+		/// 単価設定フィールドのヴァリデーティング
 		/// </summary>
 		private void textBoxUnit_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -935,7 +935,7 @@ namespace VALVIREN
 
 		#region チェックボックスのイベント
 		/// <summary>
-		/// ＢＭ注入必要性チェックボックス毒チェックドチェンジド
+		/// ＢＭ注入必要性チェックボックスのチェックドチェンジド
 		/// </summary>
 		private void checkBoxBMInjectionNecessity_CheckedChanged(object sender, System.EventArgs e)
 		{
@@ -954,7 +954,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// ＣＹ注入必要性チェックボックス毒チェックドチェンジド
+		/// ＣＹ注入必要性チェックボックスのチェックドチェンジド
 		/// </summary>
 		private void checkBoxCyInjectionNecessity_CheckedChanged(object sender, System.EventArgs e)
 		{
@@ -973,7 +973,7 @@ namespace VALVIREN
 		}
 		
 		/// <summary>
-		/// 乾燥必要性チェックボックス毒チェックドチェンジド
+		/// 乾燥必要性チェックボックスのチェックドチェンジド
 		/// </summary>
 		private void checkBoxDrynessNecessity_CheckedChanged(object sender, System.EventArgs e)
 		{
@@ -992,7 +992,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// プレーナー必要性チェックボックス毒チェックドチェンジド
+		/// プレーナー必要性チェックボックスのチェックドチェンジド
 		/// </summary>
 		private void checkBoxPlanerNecessity_CheckedChanged(object sender, System.EventArgs e)
 		{
@@ -1011,7 +1011,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 塗装必要性チェックボックス毒チェックドチェンジド
+		/// 塗装必要性チェックボックスのチェックドチェンジド
 		/// </summary>
 		private void checkBoxPaintingNecessity_CheckedChanged(object sender, System.EventArgs e)
 		{
@@ -1030,7 +1030,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 足場代必要性チェックボックス毒チェックドチェンジド
+		/// 足場代必要性チェックボックスのチェックドチェンジド
 		/// </summary>
 		private void checkBoxWorkStandNecessity_CheckedChanged(object sender, System.EventArgs e)
 		{
@@ -1053,7 +1053,7 @@ namespace VALVIREN
 
 		#region （計算対象の）テキストフィールドのイベント
 		/// <summary>
-		/// 見積項目フィールド毒リーブ
+		/// 見積項目フィールドのリーブ
 		/// </summary>
 		private void textBoxForTotal_Leave(object sender, System.EventArgs e)
 		{
@@ -1067,7 +1067,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 費用フィールド毒キーダウン
+		/// 費用フィールドのキーダウン
 		/// </summary>
 		private void textBoxForTotal_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
@@ -1084,7 +1084,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 掛率テキストフィールド毒リーブ
+		/// 掛率テキストフィールドのリーブ
 		/// </summary>
 		private void textBoxRates_Leave(object sender, System.EventArgs e)
 		{
@@ -1098,7 +1098,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 掛率テキストフィールド毒キーダーン
+		/// 掛率テキストフィールドのキーダウン
 		/// </summary>
 		private void textBoxRates_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
@@ -1224,7 +1224,7 @@ namespace VALVIREN
 
 		#region Events
 		/// <summary>
-		/// 顧客名変更イベント毒
+		/// 顧客名変更イベント
 		/// </summary>
 		private void textBoxCustomerName_TextChanged(object sender, EventArgs e)
 		{
@@ -1232,7 +1232,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 工事名変更イベント毒
+		/// 工事名変更イベント
 		/// </summary>
 		private void textBoxConstructionName_TextChanged(object sender, EventArgs e)
 		{
@@ -1240,7 +1240,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 品名変更イベント毒
+		/// 品名変更イベント
 		/// </summary>
 		private void textBoxBrandName_TextChanged(object sender, EventArgs e)
 		{
@@ -1248,7 +1248,7 @@ namespace VALVIREN
 		}
 		
 		/// <summary>
-		/// 添付資料１ボックス毒変更
+		/// 添付資料１ボックスの変更
 		/// </summary>
 		private void textBoxDoc1_TextChanged(object sender, EventArgs e)
 		{
@@ -1259,7 +1259,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 添付資料１登録ボタン毒クリック
+		/// 添付資料１登録ボタンのクリック
 		/// </summary>
 		private void buttonSetDoc1_Click(object sender, EventArgs e)
 		{
@@ -1267,7 +1267,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 添付資料１参照ボタン毒クリック
+		/// 添付資料１参照ボタンのクリック
 		/// </summary>
 		private void buttonOpenDoc1_Click(object sender, EventArgs e)
 		{
@@ -1275,7 +1275,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 添付資料１登録解除ボタン毒クリック
+		/// 添付資料１登録解除ボタンのクリック
 		/// </summary>
 		private void buttonDeleteDoc1_Click(object sender, EventArgs e)
 		{
@@ -1283,7 +1283,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 添付資料２ボックス毒変更
+		/// 添付資料２ボックスの変更
 		/// </summary>
 		private void textBoxDoc2_TextChanged(object sender, EventArgs e)
 		{
@@ -1294,7 +1294,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 添付資料２登録ボタン毒クリック
+		/// 添付資料２登録ボタンのクリック
 		/// </summary>
 		private void buttonSetDoc2_Click(object sender, EventArgs e)
 		{
@@ -1302,7 +1302,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 添付資料２参照ボタン毒クリック
+		/// 添付資料２参照ボタンのクリック
 		/// </summary>
 		private void buttonOpenDoc2_Click(object sender, EventArgs e)
 		{
@@ -1310,7 +1310,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 添付資料２登録解除ボタン毒クリック
+		/// 添付資料２登録解除ボタンのクリック
 		/// </summary>
 		private void buttonDeleteDoc2_Click(object sender, EventArgs e)
 		{
@@ -1318,7 +1318,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 添付資料３ボックス毒変更
+		/// 添付資料３ボックスの変更
 		/// </summary>
 		private void textBoxDoc3_TextChanged(object sender, EventArgs e)
 		{
@@ -1329,7 +1329,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 添付資料３登録ボタン毒クリック
+		/// 添付資料３登録ボタンのクリック
 		/// </summary>
 		private void buttonSetDoc3_Click(object sender, EventArgs e)
 		{
@@ -1337,7 +1337,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 添付資料３参照ボタン毒クリック
+		/// 添付資料３参照ボタンのクリック
 		/// </summary>
 		private void buttonOpenDoc3_Click(object sender, EventArgs e)
 		{
@@ -1345,7 +1345,7 @@ namespace VALVIREN
 		}
 
 		/// <summary>
-		/// 添付資料３登録解除ボタン毒クリック
+		/// 添付資料３登録解除ボタンのクリック
 		/// </summary>
 		private void buttonDeleteDoc3_Click(object sender, EventArgs e)
 		{

@@ -77,7 +77,7 @@ namespace VALVIREN {
         /// <summary>
         /// Load イベントハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void FormOrderList_Load(object sender, EventArgs e) {
             try {
@@ -90,7 +90,7 @@ namespace VALVIREN {
         /// <summary>
         /// FormClosing イベントハンドラ (開いている見積書作成フォームを閉じる)
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void FormOrderList_FormClosing(object sender, FormClosingEventArgs e) {
             foreach (FormEstimate form in estimates.ToArray()) {
@@ -102,7 +102,7 @@ namespace VALVIREN {
         /// <summary>
         /// 新規作成ボタン Click イベントハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void buttonNew_Click(object sender, EventArgs e) {
             try {
@@ -115,7 +115,7 @@ namespace VALVIREN {
         /// <summary>
         /// 開くボタン Click イベントハンドラ (一覧のダブルクリックも)
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void buttonOpen_Click(object sender, EventArgs e) {
             try {
@@ -131,7 +131,7 @@ namespace VALVIREN {
         /// <summary>
         /// コピーして新規作成ボタン Click イベントハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void buttonCopy_Click(object sender, EventArgs e) {
             try {
@@ -149,7 +149,7 @@ namespace VALVIREN {
         /// <summary>
         /// 設定ボタン Click イベントハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void buttonSettings_Click(object sender, EventArgs e) {
             try {

@@ -14,7 +14,7 @@ namespace VALVIREN
         #region メンバ変数
         
         //
-        // 座標単価マスタ
+        // 単価マスタ
         //
         valvirenDataSet.MST_UNITDataTable _table   = null;
         DataItem[] dataItems = null;
@@ -68,12 +68,12 @@ namespace VALVIREN
         void LoadUnitPrices()
         {
             try {
-                // 座標単価マスタの読み込み
+                // 単価マスタの読み込み
                 _table = this.MST_UNITTableAdapter.GetData();
                 
                 // テキストボックスデータの設定
                 foreach (DataItem item in this.dataItems) {
-                    // 座標単価マスタを名称で検索
+                    // 単価マスタを名称で検索
                     valvirenDataSet.MST_UNITRow row = _table.FindByName(item.Name);
                     if (row != null) {
                         item.Value = row.Price;
@@ -151,7 +151,7 @@ namespace VALVIREN
 
                 // テキストボックスデータの設定
                 foreach (DataItem item in this.dataItems) {
-                    // 座標単価マスタを名称で検索
+                    // 単価マスタを名称で検索
                     valvirenDataSet.MST_UNITRow row = _table.FindByName(item.Name);
                     if (row == null) {
                         row = _table.NewMST_UNITRow();
@@ -176,7 +176,7 @@ namespace VALVIREN
                 }
 
                 if (isChanged) {
-                    // 座標単価マスタの更新
+                    // 単価マスタの更新
                     this.MST_UNITTableAdapter.Update(_table);
                 }
             }

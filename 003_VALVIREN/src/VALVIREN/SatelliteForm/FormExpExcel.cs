@@ -41,7 +41,7 @@ namespace VALVIREN {
         /// <summary>
         /// Load イベントハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void FormExpExcel_Load(object sender, System.EventArgs e) {
             // チェックボックス値を更新する
@@ -54,7 +54,7 @@ namespace VALVIREN {
         /// <summary>
         /// 見積書 CheckedChanged イベントハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void checkBoxEstimate_CheckedChanged(object sender, System.EventArgs e) {
             // 見積書の出力を切り替える
@@ -64,7 +64,7 @@ namespace VALVIREN {
         /// <summary>
         /// 見積内訳書 CheckedChanged イベントハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void checkBoxEstimateDetail_CheckedChanged(object sender, System.EventArgs e) {
             // 見積内訳書の出力を切り替える
@@ -74,7 +74,7 @@ namespace VALVIREN {
         /// <summary>
         /// 納品書 CheckedChanged イベントハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void checkBoxNouhinsho_CheckedChanged(object sender, System.EventArgs e) {
             // 納品書の出力を切り替える
@@ -84,7 +84,7 @@ namespace VALVIREN {
         /// <summary>
         /// 請求書 CheckedChanged イベントハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void checkBoxSeikyusho_CheckedChanged(object sender, System.EventArgs e) {
             // 請求書の出力を切り替える
@@ -94,7 +94,7 @@ namespace VALVIREN {
         /// <summary>
         /// OK ボタン Click イベント ハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void buttonOK_Click(object sender, System.EventArgs e) {
             // すべて未チェックの場合は、DialogResult を None に変更する(ダイアログを閉じない)
@@ -107,7 +107,7 @@ namespace VALVIREN {
         /// FormClosing イベント ハンドラ
         /// (Mono は OK ボタンの Click より先にフォームを閉じるので、すべて未チェックの OK はここで閉じない)
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void FormExpExcel_FormClosing(object sender, FormClosingEventArgs e) {
             if(this.DialogResult == DialogResult.OK && !(this.ExportsEstimateSheet || this.ExportsEstimateDetailSheet || this.ExportsNouhinSheet || this.ExportsSeikyuSheet)) {

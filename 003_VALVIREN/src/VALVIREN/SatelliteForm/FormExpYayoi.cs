@@ -49,7 +49,7 @@ namespace VALVIREN {
         /// <summary>
         /// Load イベント ハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void FormExpYayoi_Load(object sender, EventArgs e) {
             // 伝票タイプの表示を更新する
@@ -145,7 +145,7 @@ namespace VALVIREN {
         /// <summary>
         /// radioButton Click イベント ハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void radioButton_Click(object sender, System.EventArgs e) {
             // ボタンから区分を特定する
@@ -174,7 +174,7 @@ namespace VALVIREN {
         /// <summary>
         /// textBoxCustomerCode TextChanged イベント ハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void textBoxCustomerCode_TextChanged(object sender, EventArgs e) {
             // 得意先コードを変更し、CSV ファイル名の自動生成を行う
@@ -186,7 +186,7 @@ namespace VALVIREN {
         /// <summary>
         /// textBoxCustomerCode Validating イベント ハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void textBoxCustomerCode_Validating(object sender, CancelEventArgs e) {
             try {
@@ -200,7 +200,7 @@ namespace VALVIREN {
         /// <summary>
         /// textBoxCustomerCode Validated イベント ハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void textBoxCustomerCode_Validated(object sender, EventArgs e) {
             // エラー表示をクリアする
@@ -215,7 +215,7 @@ namespace VALVIREN {
         /// <summary>
         /// textBoxFileName Validating イベント ハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void textBoxFileName_Validating(object sender, CancelEventArgs e) {
             try {
@@ -232,7 +232,7 @@ namespace VALVIREN {
         /// <summary>
         /// textBoxFileName Validated イベント ハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void textBoxFileName_Validated(object sender, EventArgs e) {
             // エラー表示をクリアする
@@ -245,7 +245,7 @@ namespace VALVIREN {
         /// <summary>
         /// OK ボタン Click イベント ハンドラ
         /// </summary>
-        /// <param name="sender">イベント シンダー</param>
+        /// <param name="sender">イベント センダー</param>
         /// <param name="e">イベント データ</param>
         private void buttonOK_Click(object sender, System.EventArgs e) {
             // 同名のファイルが既に存在する場合はダイアログを表示する
