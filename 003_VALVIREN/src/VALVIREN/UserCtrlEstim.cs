@@ -316,7 +316,7 @@ namespace VALVIREN
 		{
 			try
 			{
-				Keys key = (Keys)e.KeyData;
+				Keys key = e.KeyData;
 
 				// Enter キー
 				if (key == Keys.Enter)
@@ -360,7 +360,7 @@ namespace VALVIREN
 		{
 			try
 			{
-				Keys key = (Keys)e.KeyData;
+				Keys key = e.KeyData;
 
 				// Enter キー
 				if (key == Keys.Enter)
@@ -658,7 +658,7 @@ namespace VALVIREN
 						row["OrderNo"] = m_orderNo;
 						if (row["Division"] == System.DBNull.Value)
 						{
-							row["Division"] = 5;
+							row["Division"] = (int)valvirenDataSetTableAdapters.TRN_ESTIMTableAdapter.ESTIM_DIVISION.OPERATING_COST;
 						}
 						row["DispOrder"] = Order;
 						++Order;
@@ -707,12 +707,12 @@ namespace VALVIREN
 			}
 
 			// データグリッドビューの各項目の見積金額を再計算
-			SaDataGridView dav = dataGridView;
-			for (int idx = 0; idx < dav.Rows.Count; ++idx)
+			SaDataGridView dgview = dataGridView;
+			for (int idx = 0; idx < dgview.Rows.Count; ++idx)
 			{
-				if (idx != dav.NewRowIndex)
+				if (idx != dgview.NewRowIndex)
 				{
-					DataGridViewRow row = dav.Rows[idx];
+					DataGridViewRow row = dgview.Rows[idx];
 
 					decimal totalCostPrice	= 0m;
 					decimal count			= 0m;
@@ -754,9 +754,9 @@ namespace VALVIREN
 						if (marketPriceDecRate > 0 && retailPrice > 0 && count > 0)
 						{
 							decimal unitMarketPrice		= Decimal.Round(retailPrice * marketPriceDecRate / count / 10, 0, MidpointRounding.AwayFromZero) * 10;
-							decimal calcRetailPrice		= unitMarketPrice * count;
+							decimal marketPrice		= unitMarketPrice * count;
 							row.Cells["ColUnitMarketPrice"].Value	= unitMarketPrice;
-							row.Cells["ColMarketPrice"].Value		= calcRetailPrice;
+							row.Cells["ColMarketPrice"].Value		= marketPrice;
 						}
 						else
 						{
@@ -1047,10 +1047,10 @@ namespace VALVIREN
 			}
 
 			// [CSV出力メニュー]
-			FormExpYayoi formExcel = new FormExpYayoi();
-			formExcel.OrderCode = m_parent.OrderCode;
-			formExcel.SlipKind = ExpYayoiFunc.SlipKind.RetailSales;
-			if (formExcel.ShowDialog(this) == DialogResult.Cancel)
+			FormExpYayoi formYayoi = new FormExpYayoi();
+			formYayoi.OrderCode = m_parent.OrderCode;
+			formYayoi.SlipKind = ExpYayoiFunc.SlipKind.RetailSales;
+			if (formYayoi.ShowDialog(this) == DialogResult.Cancel)
 			{
 				return;
 			}
@@ -1071,9 +1071,9 @@ namespace VALVIREN
 
 			// CSV出力ファンクションオブジェクト作成
 			ExpYayoiFunc func = new ExpYayoiFunc() {
-				CsvSlipKind = formExcel.SlipKind,
-				CustomerCode = formExcel.CustomerCode,
-				FileName = formExcel.FileName,
+				CsvSlipKind = formYayoi.SlipKind,
+				CustomerCode = formYayoi.CustomerCode,
+				FileName = formYayoi.FileName,
 				CustomerName = m_parent.CustomerName,
 				EstimTable = valvirenDS.TRN_ESTIM
 			};

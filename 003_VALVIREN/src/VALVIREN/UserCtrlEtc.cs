@@ -1,4 +1,4 @@
-using Sa = WeldaNex.Error.ErrorManager;
+using ErrorManager = WeldaNex.Error.ErrorManager;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.Collections;
-using VALVIREN;
+using VALVIREN.valvirenDataSetTableAdapters;
 namespace VALVIREN {
     public partial class UserCtrlEtc : UserControl {
         int                         m_orderNo;
@@ -61,7 +61,7 @@ namespace VALVIREN {
                 InitComboBoxColumnItems();
                 InitialCalcOnLoad();
             } catch (Exception ex) {
-                Sa.ShowExceptionMessage(ex);
+                ErrorManager.ShowExceptionMessage(ex);
             }
         }
 
@@ -93,7 +93,7 @@ namespace VALVIREN {
             // 名称コンボボックスアイテム
             DataGridViewComboBoxColumn cmbCol = (DataGridViewComboBoxColumn)dataGridView.Columns["ColCmbName"];
             valvirenDataSet.MST_ITEMDataTable tableMST_ITEM = new valvirenDataSet.MST_ITEMDataTable();
-            new VALVIREN.valvirenDataSetTableAdapters.MST_ITEMTableAdapter().FillByItemType(tableMST_ITEM, 4);
+            new VALVIREN.valvirenDataSetTableAdapters.MST_ITEMTableAdapter().FillByItemType(tableMST_ITEM, (int)MST_ITEMTableAdapter.MST_ITEM_TYPE.ETC);
             cmbCol.Items.Clear();
             foreach (valvirenDataSet.MST_ITEMRow mst_itemRow in tableMST_ITEM) {
                 cmbCol.Items.Add(mst_itemRow["ItemName"]);
@@ -111,7 +111,7 @@ namespace VALVIREN {
             // 備考コンボボックスアイテム
             cmbCol = (DataGridViewComboBoxColumn)dataGridView.Columns["ColCmbNote"];
             valvirenDataSet.MST_NOTEDataTable tableMST_NOTE = new valvirenDataSet.MST_NOTEDataTable();
-            new VALVIREN.valvirenDataSetTableAdapters.MST_NOTETableAdapter().FillByNoteKind(tableMST_NOTE, 4);     // 木材その他
+            new VALVIREN.valvirenDataSetTableAdapters.MST_NOTETableAdapter().FillByNoteKind(tableMST_NOTE, (int)MST_NOTETableAdapter.NOTE_KIND.ETC);
             cmbCol.Items.Clear();
             foreach (valvirenDataSet.MST_NOTERow mst_noteRow in tableMST_NOTE) {
                 cmbCol.Items.Add(mst_noteRow["Note"]);
@@ -145,8 +145,8 @@ namespace VALVIREN {
                 }
             }
             // 合計
-            foreach (string catKey in m_totalTextBoxRelation.Keys) {     // key = catField 
-                CalcTotal(catKey);
+            foreach (string col in m_totalTextBoxRelation.Keys) {
+                CalcTotal(col);
             }
         }
 
@@ -331,7 +331,7 @@ namespace VALVIREN {
                         break;
                     case System.Data.DataRowState.Added:        // 追加
                         row["OrderNo"] = m_orderNo;
-                        row["Division"] = 4;    // 木材その他を示す
+                        row["Division"] = (int)TRN_MATERIALTableAdapter.MATERIAL_DIVISION.ETC;
                         row["MaterialNo"] = cntMaterialNo;
                         cntMaterialNo++;
                         break;
@@ -367,11 +367,11 @@ namespace VALVIREN {
             }
 
             // 数量・単価から金額を求める
-            decimal? testVal = (null!=objCount && null!=objPrice)? (price * count):(Decimal?)null;
+            decimal? amount = (null!=objCount && null!=objPrice)? (price * count):(Decimal?)null;
             // 計算結果をセルに出力
             DataGridViewCell cell = grid["ColPrice", rowIndex];
-            if (testVal.HasValue) {
-                cell.Value = String.Format("{0:N0}", testVal);
+            if (amount.HasValue) {
+                cell.Value = String.Format("{0:N0}", amount);
             } else {
                 cell.Value = System.DBNull.Value; 
             }
@@ -384,10 +384,10 @@ namespace VALVIREN {
             WeldaNex.DataGrid.SaDataGridView grid = dataGridView;
             for (int rowIndex = 0; rowIndex < grid.Rows.Count; rowIndex++) { 
                 if (rowIndex != grid.NewRowIndex) {
-                    decimal row = 0;
+                    decimal value = 0;
                     object obj = grid[col, rowIndex].Value;
-                    if (DBNull.Value != obj && null != obj && Decimal.TryParse(obj.ToString(), out row)) {
-                        total += row;
+                    if (DBNull.Value != obj && null != obj && Decimal.TryParse(obj.ToString(), out value)) {
+                        total += value;
                     }
                 }
             }
@@ -406,7 +406,7 @@ namespace VALVIREN {
                     string column = string.Empty;		// 例外発生時にカラム名を表示する為
                     try {
                         valvirenDataSet.TRN_ESTIMRow newRow = (valvirenDataSet.TRN_ESTIMRow)table.NewRow();
-                        newRow.Division = 4;		// 木材その他
+                        newRow.Division = (int)TRN_ESTIMTableAdapter.ESTIM_DIVISION.ETC;
                         column = "ColCmbName";
                         if (DBNull.Value != row.Cells[column].Value) {
                             newRow.Name = Convert.ToString(row.Cells[column].Value);
@@ -435,15 +435,15 @@ namespace VALVIREN {
                     } catch (Exception ex) {
                         string columnHeadText = (column == "ColSpec") ? "規格" : dataGridView.Columns[column].HeaderText;
                         string message = "見積項目の集計に失敗しました。その他木拾いの " + ((row.Index + 1)).ToString() + "行目の \"" + columnHeadText + "\" でエラーが発生しました。";
-                        Sa.ShowExceptionMessage(ex, message);
+                        ErrorManager.ShowExceptionMessage(ex, message);
                         return false;
                     }
                 }
             }
             if( 1 < dataGridView.Rows.Count ) {
-                valvirenDataSet.TRN_ESTIMRow newSepratorRow = (valvirenDataSet.TRN_ESTIMRow)table.NewRow();
-                newSepratorRow.Division = (byte)5;		// 見積間の区切り
-                table.Rows.Add(newSepratorRow);
+                valvirenDataSet.TRN_ESTIMRow newSeparatorRow = (valvirenDataSet.TRN_ESTIMRow)table.NewRow();
+                newSeparatorRow.Division = (int)TRN_ESTIMTableAdapter.ESTIM_DIVISION.OPERATING_COST;		// 見積間の区切り
+                table.Rows.Add(newSeparatorRow);
             }
             return true;
         }
@@ -486,8 +486,8 @@ namespace VALVIREN {
 
         // 契約概要へ転記ボタン押下
         private void buttonExport_Click(object sender, EventArgs e) {
-            DataGridViewSelectedRowCollection cols = dataGridView.SelectedRows;
-            if( null == cols || 0 == cols.Count ) {
+            DataGridViewSelectedRowCollection rows = dataGridView.SelectedRows;
+            if( null == rows || 0 == rows.Count ) {
                 string message = "契約概要の「その他費用」として合算する行を選択して下さい。" + "\n"
                     + "（複数の行を選択することが出来ます）";
                 MessageBox.Show(message,
@@ -495,7 +495,7 @@ namespace VALVIREN {
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
             } else {
-                string message = "選択された" + cols.Count.ToString() + "行の費用を合算して、契約概要の「その他費用」として設定します。" + "\n"
+                string message = "選択された" + rows.Count.ToString() + "行の費用を合算して、契約概要の「その他費用」として設定します。" + "\n"
                     + "\n" + "よろしいですか？";
                 if (DialogResult.Yes == MessageBox.Show(message,
                         Application.ProductName,
@@ -503,7 +503,7 @@ namespace VALVIREN {
                         MessageBoxIcon.Information,
                         MessageBoxDefaultButton.Button1)) {
                     decimal price = 0;
-                    foreach (DataGridViewRow row in cols) {
+                    foreach (DataGridViewRow row in rows) {
                         object obj = row.Cells["ColPrice"].Value;
                         if (null != obj && DBNull.Value != obj) {
                             price += Convert.ToDecimal(obj);

@@ -213,12 +213,12 @@ namespace VALVIREN
 
             DataGridViewComboBoxColumn cmbColName = (DataGridViewComboBoxColumn)dataGridView.Columns["ColCmbName"];
 
-            valvirenDataSet.MST_ITEMDataTable table = new valvirenDataSet.MST_ITEMDataTable();
-            new VALVIREN.valvirenDataSetTableAdapters.MST_ITEMTableAdapter().FillByItemType(table, 3); // 品目マスタから金物を抽出
+            valvirenDataSet.MST_ITEMDataTable itemTable = new valvirenDataSet.MST_ITEMDataTable();
+            new VALVIREN.valvirenDataSetTableAdapters.MST_ITEMTableAdapter().FillByItemType(itemTable, (int)MST_ITEMTableAdapter.MST_ITEM_TYPE.METAL); // 品目マスタから金物を抽出
 
             cmbColName.Items.Clear();
 
-            foreach( valvirenDataSet.MST_ITEMRow row in table )
+            foreach( valvirenDataSet.MST_ITEMRow row in itemTable )
             {
                 cmbColName.Items.Add( row["ItemName"] );
             }
@@ -228,12 +228,12 @@ namespace VALVIREN
 
             DataGridViewComboBoxColumn cmbColMaterial = (DataGridViewComboBoxColumn)dataGridView.Columns["ColCmbMaterial"];
 
-            valvirenDataSet.MST_MATERIALDataTable table2 = new valvirenDataSet.MST_MATERIALDataTable();
-            new VALVIREN.valvirenDataSetTableAdapters.MST_MATERIALTableAdapter().FillByMaterialType(table2, 3); // 材質マスタから金物を抽出
+            valvirenDataSet.MST_MATERIALDataTable materialTable = new valvirenDataSet.MST_MATERIALDataTable();
+            new VALVIREN.valvirenDataSetTableAdapters.MST_MATERIALTableAdapter().FillByMaterialType(materialTable, (int)MST_MATERIALTableAdapter.MATERIAL_TYPE.METAL); // 材質マスタから金物を抽出
 
             cmbColMaterial.Items.Clear();
 
-            foreach( valvirenDataSet.MST_MATERIALRow row in table2 )
+            foreach( valvirenDataSet.MST_MATERIALRow row in materialTable )
             {
                 cmbColMaterial.Items.Add( row["MaterialName"] );
             }
@@ -243,12 +243,12 @@ namespace VALVIREN
 
             DataGridViewComboBoxColumn cmbColUnit = (DataGridViewComboBoxColumn)dataGridView.Columns["ColCmbUnit"];
 
-            valvirenDataSet.MST_UNITNAMEDataTable table3 = new valvirenDataSet.MST_UNITNAMEDataTable();
-            new VALVIREN.valvirenDataSetTableAdapters.MST_UNITNAMETableAdapter().Fill(table3);
+            valvirenDataSet.MST_UNITNAMEDataTable unitNameTable = new valvirenDataSet.MST_UNITNAMEDataTable();
+            new VALVIREN.valvirenDataSetTableAdapters.MST_UNITNAMETableAdapter().Fill(unitNameTable);
 
             cmbColUnit.Items.Clear();
 
-            foreach( valvirenDataSet.MST_UNITNAMERow row in table3 )
+            foreach( valvirenDataSet.MST_UNITNAMERow row in unitNameTable )
             {
                 cmbColUnit.Items.Add( row["UnitName"] );
             }
@@ -258,12 +258,12 @@ namespace VALVIREN
 
             DataGridViewComboBoxColumn cmbColNote = (DataGridViewComboBoxColumn)dataGridView.Columns["ColCmbNote"];
 
-            valvirenDataSet.MST_NOTEDataTable table4 = new valvirenDataSet.MST_NOTEDataTable();
-            new VALVIREN.valvirenDataSetTableAdapters.MST_NOTETableAdapter().FillByNoteKind(table4, 3); // 備考から金物を抽出
+            valvirenDataSet.MST_NOTEDataTable noteTable = new valvirenDataSet.MST_NOTEDataTable();
+            new VALVIREN.valvirenDataSetTableAdapters.MST_NOTETableAdapter().FillByNoteKind(noteTable, (int)MST_NOTETableAdapter.NOTE_KIND.METAL); // 備考から金物を抽出
 
             cmbColNote.Items.Clear();
 
-            foreach (valvirenDataSet.MST_NOTERow row in table4)
+            foreach (valvirenDataSet.MST_NOTERow row in noteTable)
             {
                 cmbColNote.Items.Add( row["Note"] );
             }
@@ -331,7 +331,7 @@ namespace VALVIREN
         {
             try
             {
-                DataGridView dgv = (DataGridView)(SaDataGridView)sender;
+                DataGridView dgv = (SaDataGridView)sender;
                 DataGridViewRow row = dgv.Rows[e.RowIndex];
                 string value = e.FormattedValue.ToString();
 
@@ -634,7 +634,7 @@ namespace VALVIREN
 
                 case DataRowState.Added    :            // 追加行はキー情報を入れる
                     row["OrderNo"]  = this.m_orderNo;
-                    row["Division"]     = 3;            // 金物
+                    row["Division"]     = (int)TRN_MATERIALTableAdapter.MATERIAL_DIVISION.METAL;
                     row["MaterialNo"]    = maxNo;
                     maxNo ++;
                     break;
@@ -733,7 +733,7 @@ namespace VALVIREN
                 try
                 {
                     valvirenDataSet.TRN_ESTIMRow newRow = (valvirenDataSet.TRN_ESTIMRow)table.NewRow();
-                    newRow.Division = 3;    // 金物
+                    newRow.Division = (int)TRN_ESTIMTableAdapter.ESTIM_DIVISION.METAL;
 
                     col = "ColCmbName";
                     if( row.Cells[col].Value != DBNull.Value ) newRow.Name = Convert.ToString( row.Cells[col].Value );
@@ -820,7 +820,7 @@ namespace VALVIREN
             if( dataGridView.Rows.Count > 1 )
             {
                 valvirenDataSet.TRN_ESTIMRow newRow = (valvirenDataSet.TRN_ESTIMRow)table.NewRow();
-                newRow.Division = 5;
+                newRow.Division = (int)TRN_ESTIMTableAdapter.ESTIM_DIVISION.OPERATING_COST;
                 table.Rows.Add( newRow );
             }
 

@@ -134,39 +134,39 @@ namespace VALVIREN
         {
             // 名称
             DataGridViewComboBoxColumn comboBoxColumn = (DataGridViewComboBoxColumn)this.dataGridView.Columns["ColCmbName"];
-            valvirenDataSet.MST_ITEMDataTable table1 = new valvirenDataSet.MST_ITEMDataTable();
-            new VALVIREN.valvirenDataSetTableAdapters.MST_ITEMTableAdapter().FillByItemType( table1, (int)ItemType.Resale );
+            valvirenDataSet.MST_ITEMDataTable itemTable = new valvirenDataSet.MST_ITEMDataTable();
+            new VALVIREN.valvirenDataSetTableAdapters.MST_ITEMTableAdapter().FillByItemType( itemTable, (int)ItemType.Resale );
             comboBoxColumn.Items.Clear();
-            foreach( valvirenDataSet.MST_ITEMRow drow in table1 )
+            foreach( valvirenDataSet.MST_ITEMRow drow in itemTable )
             {
                 comboBoxColumn.Items.Add( drow["ItemName"] );
             }
 
             comboBoxColumn = (DataGridViewComboBoxColumn)this.dataGridView.Columns["ColCmbMaterial"];
-            valvirenDataSet.MST_MATERIALDataTable table2 = new valvirenDataSet.MST_MATERIALDataTable();
-            new VALVIREN.valvirenDataSetTableAdapters.MST_MATERIALTableAdapter().FillByMaterialType( table2, (int)MaterialType.Resale );
+            valvirenDataSet.MST_MATERIALDataTable materialTable = new valvirenDataSet.MST_MATERIALDataTable();
+            new VALVIREN.valvirenDataSetTableAdapters.MST_MATERIALTableAdapter().FillByMaterialType( materialTable, (int)MaterialType.Resale );
             comboBoxColumn.Items.Clear();
-            foreach( valvirenDataSet.MST_MATERIALRow drow in table2 )
+            foreach( valvirenDataSet.MST_MATERIALRow drow in materialTable )
             {
                 comboBoxColumn.Items.Add( drow["MaterialName"] );
             }
 
             // 単位
             comboBoxColumn = (DataGridViewComboBoxColumn)this.dataGridView.Columns["ColCmbUnit"];
-            valvirenDataSet.MST_UNITNAMEDataTable table3 = new valvirenDataSet.MST_UNITNAMEDataTable();
-            new VALVIREN.valvirenDataSetTableAdapters.MST_UNITNAMETableAdapter().Fill( table3 );
+            valvirenDataSet.MST_UNITNAMEDataTable unitNameTable = new valvirenDataSet.MST_UNITNAMEDataTable();
+            new VALVIREN.valvirenDataSetTableAdapters.MST_UNITNAMETableAdapter().Fill( unitNameTable );
             comboBoxColumn.Items.Clear();
-            foreach( valvirenDataSet.MST_UNITNAMERow drow in table3 )
+            foreach( valvirenDataSet.MST_UNITNAMERow drow in unitNameTable )
             {
                 comboBoxColumn.Items.Add(drow["UnitName"]);
             }
 
             // 備考
             comboBoxColumn = (DataGridViewComboBoxColumn)this.dataGridView.Columns["ColCmbNote"];
-            valvirenDataSet.MST_NOTEDataTable table4 = new valvirenDataSet.MST_NOTEDataTable();
-            new VALVIREN.valvirenDataSetTableAdapters.MST_NOTETableAdapter().FillByNoteKind( table4, (int)NoteKind.Member );
+            valvirenDataSet.MST_NOTEDataTable noteTable = new valvirenDataSet.MST_NOTEDataTable();
+            new VALVIREN.valvirenDataSetTableAdapters.MST_NOTETableAdapter().FillByNoteKind( noteTable, (int)NoteKind.Member );
             comboBoxColumn.Items.Clear();
-            foreach( valvirenDataSet.MST_NOTERow drow in table4 )
+            foreach( valvirenDataSet.MST_NOTERow drow in noteTable )
             {
                 comboBoxColumn.Items.Add( drow["Note"] );
             }
@@ -646,7 +646,7 @@ namespace VALVIREN
                 bool.TryParse( resaleGridView["ColCalculateDivision", rowIndex].Value.ToString(), out hanwari );
             }
 
-            bool hP = HValue == null || decimal.Zero == calcH || hanwari;
+            bool is4SidedCalculation = HValue == null || decimal.Zero == calcH || hanwari;
 
             decimal calcBM;
 
@@ -664,7 +664,7 @@ namespace VALVIREN
             decimal? calcUnitVolume = null;
             if( LValue != null && WValue != null )
             {
-                if( hP )
+                if( is4SidedCalculation )
                 {
                     calcBM = calcL * calcW * calcW / 1000000000m;
                     if( hanwari )

@@ -611,8 +611,7 @@ namespace VALVIREN
         public bool IsModified()
         {
             UpdateRowKeys();
-            bool isdirty = valvirenDS.HasChanges();
-            return isdirty;
+            return valvirenDS.HasChanges();
         }
 
         /// <summary>
