@@ -11,7 +11,7 @@ namespace VALVIREN
     /// </summary>
     public class ExpYayoiFunc
     {
-        #region カナ表記抜き
+        #region プロパティ
 
         /// <summary>
         /// CSVの伝票種別

@@ -303,7 +303,7 @@ namespace VALVIREN
 			this.SaveChangesInPropertyPages();
 		}
 
-		#region ISaPropertyPageOwner
+		#region IPropertyPageOwner
 
 		public override void OnPropertyPageStatusChange(IPropertyPage ppg)
 		{

@@ -82,7 +82,7 @@ namespace VALVIREN {
 		//----------------------------------------------------------------------
 
 		/// <summary>	[参照] ボタンのクリック イベントを処理します。 </summary>
-		private void buttonYayoiImpoertFolder_Click(object sender, EventArgs e) {
+		private void buttonYayoiImportFolder_Click(object sender, EventArgs e) {
 			this.BrowseForFolder(this.textBoxYayoiImportFolder);
 		}
 
@@ -114,11 +114,11 @@ namespace VALVIREN {
 
 		/// <summary>得意先コードのモードが変更された際のイベントを処理する</summary>
 		private void radioButtonVariable_CheckedChanged(object sender, EventArgs e) {
-			bool variableModeChecked = !this.radioButtonVariable.Checked;
-			if (variableModeChecked != Settings.Default.YayoiCustomerCodeFixed) {
+			bool fixedModeChecked = !this.radioButtonVariable.Checked;
+			if (fixedModeChecked != Settings.Default.YayoiCustomerCodeFixed) {
 				this.HasUnsavedChange = true;
 			}
-			this.SetCustomerCodeMode(variableModeChecked);
+			this.SetCustomerCodeMode(fixedModeChecked);
 		}
 
 		/// <summary>得意先コードの入力値をチェックする</summary>
@@ -258,7 +258,7 @@ namespace VALVIREN {
             this.buttonYayoiImportFolder.TabIndex = 4;
             this.buttonYayoiImportFolder.Text = "参照 ...";
             this.buttonYayoiImportFolder.UseVisualStyleBackColor = true;
-            this.buttonYayoiImportFolder.Click += new System.EventHandler(this.buttonYayoiImpoertFolder_Click);
+            this.buttonYayoiImportFolder.Click += new System.EventHandler(this.buttonYayoiImportFolder_Click);
             // 
             // labelVersion
             // 
